@@ -1,0 +1,179 @@
+using System;
+using DataEnumerations;
+using DataEnumerations.CommonInterfaces;
+using DataEnumerations.DataQueries;
+using Connector;
+using System.Data;
+
+namespace District
+{
+	public class DistrictData : System.MarshalByRefObject, IDistrict, CommonFunctionsInterface
+	{
+        DataTable localSaveTable = new DataTable();
+        DataTable localUpdateTable = new DataTable();
+
+        public DistrictData()
+		{
+            this.makeMySaveTable();
+            this.makeMyUpdateTable();
+		}
+
+        public bool create(BDParameters BDParameterList)
+        {
+            DataRow newRow = localSaveTable.NewRow();
+            localSaveTable.Rows.Clear();
+
+            for (int i = 0; i < localSaveTable.Columns.Count; i++)
+                try
+                {
+                    newRow[localSaveTable.Columns[i].Caption] = BDParameterList.getParameterValueString(localSaveTable.Columns[i].Caption);
+                }
+                catch { }
+
+            localSaveTable.Rows.Add(newRow);
+            DataConnector connector = new DataConnector();
+            connector.Save(this.localSaveTable, (TableName)TableName.District);
+
+            return true;
+        }
+
+        public DataTable generateTable()
+        {
+            DataTable aDataTable = new DataTable();
+
+            aDataTable.Columns.Add((DistrictParams.TaggedStatus).ToString(), typeof(object));
+            aDataTable.Columns.Add((DistrictParams.Remark).ToString(), typeof(object));
+            aDataTable.Columns.Add((DistrictParams.District_ID).ToString(), typeof(object));
+            aDataTable.Columns.Add((DistrictParams.Name).ToString(), typeof(object));
+            aDataTable.Columns.Add((DistrictParams.ChildCare_ID).ToString(), typeof(object));
+
+
+            return aDataTable;
+
+        }
+
+        public bool makeMySaveTable()
+       {
+            try
+            {
+                localSaveTable.Columns.Clear();
+                localSaveTable.Columns.Add((DistrictParams.TaggedStatus).ToString(), typeof(object));
+                localSaveTable.Columns.Add((DistrictParams.Remark).ToString(), typeof(object));
+                localSaveTable.Columns.Add((DistrictParams.District_ID).ToString(), typeof(object));
+                localSaveTable.Columns.Add((DistrictParams.Name).ToString(), typeof(object));
+                localSaveTable.Columns.Add((DistrictParams.ChildCare_ID).ToString(), typeof(object));
+
+            }
+            catch
+
+            {
+                return false;
+            }
+            return true;
+        }
+
+       public bool makeMyUpdateTable()
+        {
+            try
+            {
+                localUpdateTable.Columns.Clear();
+                localUpdateTable.Columns.Add((DistrictParams.TaggedStatus).ToString(), typeof(object));
+                localUpdateTable.Columns.Add((DistrictParams.Remark).ToString(), typeof(object));
+                localUpdateTable.Columns.Add((DistrictParams.District_ID).ToString(), typeof(object));
+                localUpdateTable.Columns.Add((DistrictParams.Name).ToString(), typeof(object));
+                localUpdateTable.Columns.Add((DistrictParams.ChildCare_ID).ToString(), typeof(object));
+
+            }
+            catch
+            {
+                return false;
+            }
+            return true;
+        }
+
+        public DataTable retrieve(DataEnumerations.DataQueries.Queries theQuery, DataEnumerations.DataQueries.DistrictParams theParam, object theParamValue)
+        {
+            DataTable outputTable = new DataTable();
+            BDParameters aBDParameterList = new BDParameters();
+            DataConnector localConnector = new DataConnector();
+            aBDParameterList.AddParameter(theParam, theParamValue);
+            outputTable = localConnector.Retrieve(theQuery.ToString(), aBDParameterList);
+            return outputTable;
+        }
+
+        public bool validate(BDParameters theParameterlist)
+        {
+            return true;        
+        }
+
+        public bool validate(DataTable theTable)
+        {
+            return true;        
+        }
+
+        public DataTable retrieve(DataEnumerations.DataQueries.Queries theQuery, BDParameters parameterList)
+        {
+            DataTable outputTable = new DataTable();
+            DataConnector localConnector = new DataConnector();
+            outputTable = localConnector.Retrieve(theQuery.ToString(), parameterList);
+            return outputTable;
+        }
+
+        public bool PhysicalDelete(object ID)
+        {
+            DataConnector theConnector = new DataConnector();
+            BDParameters thePList = new BDParameters();
+            thePList.addSingleParameter((DistrictParams.District_ID).ToString(), ID);
+            theConnector.PhysicalDelete(thePList, (TableName)TableName.District);
+            return true;
+        }
+
+        public bool TaggedDelete(object key)
+        {
+            BDParameters thePList = new BDParameters();
+            thePList.AddParameter(DistrictParams.District_ID, key);
+            DataTable ThePList = this.retrieve(Queries.SELECTCustomer, thePList);
+            DataRow row;
+
+            if (ThePList.Rows.Count > 0)
+            {
+                row = ThePList.Rows[0];
+            }
+            else
+            {
+                return false;
+            }
+            row.BeginEdit();
+            row[(DistrictParams.TaggedStatus).ToString()] = true;
+            row.EndEdit();
+
+            ThePList.AcceptChanges();
+            thePList.addSingleRowTable(ThePList);
+
+            DataConnector theConnector = new DataConnector();
+
+            theConnector.TaggedDelete(thePList, (TableName)TableName.District);
+
+            return true;
+        }
+
+        public bool update(BDParameters BDParameterList)
+        {
+            localUpdateTable.Rows.Clear();
+            DataRow newRow = localUpdateTable.NewRow();
+
+            for (int i = 0; i < localUpdateTable.Columns.Count; i++)
+                try
+                {
+                    newRow[localUpdateTable.Columns[i].Caption] = BDParameterList.getParameterValueString(localUpdateTable.Columns[i].Caption);
+                }
+                catch { }
+
+            localUpdateTable.Rows.Add(newRow);
+            DataConnector connector = new DataConnector();
+            connector.Update(this.localUpdateTable, (TableName)TableName.District);
+
+            return true;
+        }
+	}
+}

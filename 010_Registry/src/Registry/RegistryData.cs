@@ -1,0 +1,168 @@
+using System;
+using System.Data;
+using System.Runtime.Remoting;
+using System.Runtime.Remoting.Channels;
+using Connector;
+using DataEnumerations;
+
+namespace Registry
+{
+    public class RegistryData : MarshalByRefObject, DataEnumerations.CommonInterfaces.IRegistry, CommonFunctionsInterface
+    {
+        System.Data.DataTable localSaveTable = new DataTable();
+        System.Data.DataTable localUpdateTable = new DataTable();
+
+        public RegistryData()
+        {
+            this.makeMySaveTable();
+            this.makeMyUpdateTable();
+        }
+
+        public bool create(BDParameters BDParameterList)
+        {
+            DataRow nuevaFila = this.localSaveTable.NewRow();
+            localSaveTable.Rows.Clear(); 
+
+            for (int i = 0; i < localSaveTable.Columns.Count; i++)
+                try
+                {
+                    nuevaFila[this.localSaveTable.Columns[i].Caption] = BDParameterList.getParameterValueString(this.localSaveTable.Columns[i].Caption);
+                }
+                catch { }
+            this.localSaveTable.Rows.Add(nuevaFila);
+
+            DataConnector PW = new DataConnector();
+            PW.Save(this.localSaveTable, TableName.Registry_Table);
+            return true;
+        }
+
+        public DataTable generateTable()
+        {
+            DataTable newTable = new DataTable();
+
+            newTable.Columns.Add(DataQueries.RegistryParams.Registry_is_Tagged_Delete.ToString(), typeof(System.Object));
+            newTable.Columns.Add(DataQueries.RegistryParams.Registry_DateTime.ToString(), typeof(System.Object));
+            newTable.Columns.Add(DataQueries.RegistryParams.SubModule_ID.ToString(), typeof(System.Object));
+            newTable.Columns.Add(DataQueries.RegistryParams.Registry_ID.ToString(), typeof(System.Object));
+            newTable.Columns.Add(DataQueries.RegistryParams.User_ID.ToString(), typeof(System.Object));
+
+            return newTable;
+        }
+
+        public bool makeMySaveTable()
+        {
+            try
+            {
+                localSaveTable.Columns.Clear();
+
+                localSaveTable.Columns.Add(DataQueries.RegistryParams.Registry_is_Tagged_Delete.ToString(), typeof(System.Object));
+                localSaveTable.Columns.Add(DataQueries.RegistryParams.Registry_DateTime.ToString(), typeof(System.Object));
+                localSaveTable.Columns.Add(DataQueries.RegistryParams.SubModule_ID.ToString(), typeof(System.Object));
+                localSaveTable.Columns.Add(DataQueries.RegistryParams.Registry_ID.ToString(), typeof(System.Object));
+                localSaveTable.Columns.Add(DataQueries.RegistryParams.User_ID.ToString(), typeof(System.Object));
+
+            }
+            catch { return false; }
+            return true;
+        }
+
+        public bool makeMyUpdateTable()
+        {
+            try
+            {
+                localUpdateTable.Columns.Clear();
+
+                localUpdateTable.Columns.Add(DataQueries.RegistryParams.Registry_is_Tagged_Delete.ToString(), typeof(System.Object));
+                localUpdateTable.Columns.Add(DataQueries.RegistryParams.Registry_DateTime.ToString(), typeof(System.Object));
+                localUpdateTable.Columns.Add(DataQueries.RegistryParams.SubModule_ID.ToString(), typeof(System.Object));
+                localUpdateTable.Columns.Add(DataQueries.RegistryParams.Registry_ID.ToString(), typeof(System.Object));
+                localUpdateTable.Columns.Add(DataQueries.RegistryParams.User_ID.ToString(), typeof(System.Object));
+
+            }
+            catch { return false; }
+            return true;
+        }
+
+        public DataTable retrieve(DataQueries.Queries theQuery, DataQueries.RegistryParams theParam, object theParamValue)
+        {
+            DataTable localRetrieveTable = new DataTable();
+            BDParameters localBDParameterList = new BDParameters();
+            DataConnector PW = new DataConnector();
+            localBDParameterList.AddParameter(theParam, theParamValue);
+            localRetrieveTable = PW.Retrieve(theQuery.ToString(), localBDParameterList);
+
+            return localRetrieveTable;
+        }
+
+        public bool validate(BDParameters theParameterlist)
+        {
+            return true;
+        }
+
+        public bool validate(DataTable theTable)
+        {
+            return true;
+        }
+
+        public DataTable retrieve(DataQueries.Queries theQuery, BDParameters parameterList)
+        {
+            DataTable retrieveTable = new DataTable();
+            DataConnector PW = new DataConnector();
+            retrieveTable = PW.Retrieve(theQuery.ToString(), parameterList);
+            return retrieveTable;
+        }
+
+        public bool PhysicalDelete(object Registry_ID)
+        {
+            DataConnector dc = new DataConnector();
+            BDParameters localDataParameterList = new BDParameters();
+
+            localDataParameterList.addSingleParameter(DataQueries.RegistryParams.Registry_ID.ToString(), Registry_ID);
+            dc.PhysicalDelete(localDataParameterList, TableName.Registry_Table);
+
+            return true;
+        }
+
+        public bool TaggedDelete(object key)
+        {
+            BDParameters localPatientParameterList = new BDParameters();
+            localPatientParameterList.AddParameter(DataQueries.RegistryParams.Registry_ID, key);
+            DataTable localPatientTable = this.retrieve(DataQueries.Queries.Retrieve_A_Registry, localPatientParameterList);
+
+            DataRow Registry;
+            if (localPatientTable.Rows.Count > 0)
+                Registry = localPatientTable.Rows[0];
+            else
+                return false;
+            Registry.BeginEdit();
+            Registry[DataQueries.RegistryParams.Registry_is_Tagged_Delete.ToString()] = true;
+            Registry.EndEdit();
+
+            localPatientTable.AcceptChanges();
+            localPatientParameterList.addSingleRowTable(localPatientTable);
+            DataConnector dc = new DataConnector();
+            dc.TaggedDelete(localPatientParameterList, TableName.Registry_Table);
+            
+            return true;
+        }      
+
+        public bool update(DataEnumerations.BDParameters BDParameterList)
+        {
+            this.localUpdateTable.Rows.Clear();
+
+            DataRow nuevaFila = this.localUpdateTable.NewRow();
+
+            for (int i = 0; i < localUpdateTable.Columns.Count; i++)
+                try
+                {
+                    nuevaFila[this.localUpdateTable.Columns[i].Caption] = BDParameterList.getParameterValueString(this.localUpdateTable.Columns[i].Caption);
+                }
+                catch { }
+            this.localUpdateTable.Rows.Add(nuevaFila);
+
+            DataConnector PW = new DataConnector();
+            PW.Update(this.localUpdateTable, TableName.Registry_Table);
+            return true;
+        }
+    }
+}
