@@ -22,4 +22,40 @@ namespace AxComCtl3
     public delegate void __CoolBar_OLESetDataEventHandler(object sender, __CoolBar_OLESetDataEvent e);
 
     public delegate void __CoolBar_OLEStartDragEventHandler(object sender, __CoolBar_OLEStartDragEvent e);
+
+    public class __CoolBar_MouseUpEvent
+    {
+    }
+
+    public class __CoolBar_MouseDownEvent
+    {
+    }
+
+    public class __CoolBar_MouseMoveEvent
+    {
+    }
+
+    public class __CoolBar_OLECompleteDragEvent
+    {
+    }
+
+    public class __CoolBar_OLEDragDropEvent
+    {
+    }
+
+    public class __CoolBar_OLEDragOverEvent
+    {
+    }
+
+    public class __CoolBar_OLEGiveFeedbackEvent
+    {
+    }
+
+    public class __CoolBar_OLESetDataEvent
+    {
+    }
+
+    public class __CoolBar_OLEStartDragEvent
+    {
+    }
 }

@@ -179,6 +179,7 @@ namespace DataEnumerations
 
                 addNull(DataQueries.BirthRegistrationParams.Attendant_At_Birth.ToString());
                 addNull(DataQueries.BirthRegistrationParams.BirthRegistration_ID.ToString());
+                addNull(DataQueries.BirthRegistrationParams.ID.ToString());
                 addNull(DataQueries.BirthRegistrationParams.Date_Of_Birth.ToString());
                 addNull(DataQueries.BirthRegistrationParams.Date_of_Registration.ToString());
                 addNull(DataQueries.BirthRegistrationParams.Deleted.ToString());
@@ -377,6 +378,7 @@ namespace DataEnumerations
             {
                 addNull(DataQueries.CoronerParams.Coroner_Court_Address.ToString());
                 addNull(DataQueries.CoronerParams.Coroner_ID.ToString());
+                addNull(DataQueries.CoronerParams.parID.ToString());
                 addNull(DataQueries.CoronerParams.Coroner_Name.ToString());
                 addNull(DataQueries.CoronerParams.Deleted.ToString());
                 addNull(DataQueries.CoronerParams.UseWildCards.ToString());
@@ -1194,6 +1196,7 @@ namespace DataEnumerations
 
                 addNull(DataQueries.BirthBusinessLogicRetrieveParams.Attendant_At_Birth.ToString());
                 addNull(DataQueries.BirthBusinessLogicRetrieveParams.BirthRegistration_ID.ToString());
+                addNull(DataQueries.BirthBusinessLogicRetrieveParams.KeyBeingQueried.ToString());
                 addNull(DataQueries.BirthBusinessLogicRetrieveParams.Date_of_Birth.ToString());
                 addNull(DataQueries.BirthBusinessLogicRetrieveParams.Date_of_Registration.ToString());
                 addNull(DataQueries.BirthBusinessLogicRetrieveParams.Deleted.ToString());
@@ -1329,6 +1332,7 @@ namespace DataEnumerations
             if (tempArray.Count == 0)
             {
                 addNull(DataQueries.DeathBusinessLogicRetrieveParams.UseWildcards.ToString());
+                addNull(DataQueries.DeathBusinessLogicRetrieveParams.Identification_Number.ToString());
 
                 addNull(DataQueries.DeathBusinessLogicRetrieveParams.Mother_ID.ToString());
                 addNull(DataQueries.DeathBusinessLogicRetrieveParams.Father_ID.ToString());

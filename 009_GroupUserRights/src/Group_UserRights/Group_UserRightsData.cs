@@ -1,7 +1,7 @@
 using System;
 using DataEnumerations;
-using DataEnumerations.CommonInterfaces;
-using DataEnumerations.DataQueries;
+using static DataEnumerations.CommonInterfaces;
+using static DataEnumerations.DataQueries;
 using System.Data;
 using System.Data.SqlClient;
 using Connector;
@@ -39,7 +39,7 @@ namespace Group_UserRights
 
 
             DataConnector dtconnector = new DataConnector();
-            dtconnector.Save(localSaveTable, TableName.Group_UserRirght);
+            dtconnector.Save(localSaveTable, TableName.Group_UserRights);
             return true;
       
         }
@@ -49,7 +49,7 @@ namespace Group_UserRights
             DataTable my_temp_table = new DataTable();
             my_temp_table.Columns.Add(Group_UserRightsParams.Group_ID.ToString(),typeof(object));
             my_temp_table.Columns.Add(Group_UserRightsParams.Module_ID.ToString(),typeof(object));
-            my_temp_table.Columns.Add(Group_UserRightsParams.UsersRight_ID.ToString(),typeof(object));
+            my_temp_table.Columns.Add(Group_UserRightsParams.UserRights_ID.ToString(),typeof(object));
             return my_temp_table;
         }
 
@@ -60,7 +60,7 @@ namespace Group_UserRights
                 localSaveTable.Columns.Clear();
 
                 localSaveTable.Columns.Add(Group_UserRightsParams.Group_ID.ToString(),typeof(object));
-                localSaveTable.Columns.Add(Group_UserRightsParams.UsersRight_ID.ToString(),typeof(object));
+                localSaveTable.Columns.Add(Group_UserRightsParams.UserRights_ID.ToString(),typeof(object));
             }
             catch
             {
@@ -75,7 +75,7 @@ namespace Group_UserRights
             {
                 localUpdateTable.Columns.Clear();
                 localUpdateTable.Columns.Add(Group_UserRightsParams.Group_ID.ToString(),typeof(object));
-                localUpdateTable.Columns.Add(Group_UserRightsParams.UsersRight_ID.ToString(),typeof(object));
+                localUpdateTable.Columns.Add(Group_UserRightsParams.UserRights_ID.ToString(),typeof(object));
             }
             catch
             {
@@ -120,7 +120,7 @@ namespace Group_UserRights
                 myParamList.AddParameter(Group_UserRightsDeleteParams.Group_ID, ID);
             else
                 myParamList.AddParameter(Group_UserRightsDeleteParams.Group_UserRights_ID, ID);
-            MyConnector.PhysicalDelete(myParamList,TableName.Group_UserRirght);
+            MyConnector.PhysicalDelete(myParamList,TableName.Group_UserRights);
             return true;
         }
         public bool PhysicalDelete(object Group_ID)
@@ -128,7 +128,7 @@ namespace Group_UserRights
             DataConnector MyConnector=new DataConnector();
             BDParameters myParamList = new BDParameters();
             myParamList.AddParameter(Group_UserRightsDeleteParams.Group_ID, Group_ID);
-            MyConnector.PhysicalDelete(myParamList,TableName.Group_UserRirght);
+            MyConnector.PhysicalDelete(myParamList,TableName.Group_UserRights);
             return true;
         }
 
@@ -160,7 +160,7 @@ namespace Group_UserRights
 
 
             DataConnector dtconnector = new DataConnector();
-            dtconnector.Update(localUpdateTable, TableName.Group_UserRirght);
+            dtconnector.Update(localUpdateTable, TableName.Group_UserRights);
             return true;
         }
     }

@@ -32,7 +32,7 @@ namespace Registry
             this.localSaveTable.Rows.Add(nuevaFila);
 
             DataConnector PW = new DataConnector();
-            PW.Save(this.localSaveTable, TableName.Registry_Table);
+            PW.Save(this.localSaveTable, TableName.Registry);
             return true;
         }
 
@@ -40,7 +40,7 @@ namespace Registry
         {
             DataTable newTable = new DataTable();
 
-            newTable.Columns.Add(DataQueries.RegistryParams.Registry_is_Tagged_Delete.ToString(), typeof(System.Object));
+            newTable.Columns.Add(DataQueries.RegistryParams.Deleted.ToString(), typeof(System.Object));
             newTable.Columns.Add(DataQueries.RegistryParams.Registry_DateTime.ToString(), typeof(System.Object));
             newTable.Columns.Add(DataQueries.RegistryParams.SubModule_ID.ToString(), typeof(System.Object));
             newTable.Columns.Add(DataQueries.RegistryParams.Registry_ID.ToString(), typeof(System.Object));
@@ -55,7 +55,7 @@ namespace Registry
             {
                 localSaveTable.Columns.Clear();
 
-                localSaveTable.Columns.Add(DataQueries.RegistryParams.Registry_is_Tagged_Delete.ToString(), typeof(System.Object));
+                localSaveTable.Columns.Add(DataQueries.RegistryParams.Deleted.ToString(), typeof(System.Object));
                 localSaveTable.Columns.Add(DataQueries.RegistryParams.Registry_DateTime.ToString(), typeof(System.Object));
                 localSaveTable.Columns.Add(DataQueries.RegistryParams.SubModule_ID.ToString(), typeof(System.Object));
                 localSaveTable.Columns.Add(DataQueries.RegistryParams.Registry_ID.ToString(), typeof(System.Object));
@@ -72,7 +72,7 @@ namespace Registry
             {
                 localUpdateTable.Columns.Clear();
 
-                localUpdateTable.Columns.Add(DataQueries.RegistryParams.Registry_is_Tagged_Delete.ToString(), typeof(System.Object));
+                localUpdateTable.Columns.Add(DataQueries.RegistryParams.Deleted.ToString(), typeof(System.Object));
                 localUpdateTable.Columns.Add(DataQueries.RegistryParams.Registry_DateTime.ToString(), typeof(System.Object));
                 localUpdateTable.Columns.Add(DataQueries.RegistryParams.SubModule_ID.ToString(), typeof(System.Object));
                 localUpdateTable.Columns.Add(DataQueries.RegistryParams.Registry_ID.ToString(), typeof(System.Object));
@@ -118,7 +118,7 @@ namespace Registry
             BDParameters localDataParameterList = new BDParameters();
 
             localDataParameterList.addSingleParameter(DataQueries.RegistryParams.Registry_ID.ToString(), Registry_ID);
-            dc.PhysicalDelete(localDataParameterList, TableName.Registry_Table);
+            dc.PhysicalDelete(localDataParameterList, TableName.Registry);
 
             return true;
         }
@@ -127,7 +127,7 @@ namespace Registry
         {
             BDParameters localPatientParameterList = new BDParameters();
             localPatientParameterList.AddParameter(DataQueries.RegistryParams.Registry_ID, key);
-            DataTable localPatientTable = this.retrieve(DataQueries.Queries.Retrieve_A_Registry, localPatientParameterList);
+            DataTable localPatientTable = this.retrieve(DataQueries.Queries.SelectRegistry, localPatientParameterList);
 
             DataRow Registry;
             if (localPatientTable.Rows.Count > 0)
@@ -135,13 +135,13 @@ namespace Registry
             else
                 return false;
             Registry.BeginEdit();
-            Registry[DataQueries.RegistryParams.Registry_is_Tagged_Delete.ToString()] = true;
+            Registry[DataQueries.RegistryParams.Deleted.ToString()] = true;
             Registry.EndEdit();
 
             localPatientTable.AcceptChanges();
             localPatientParameterList.addSingleRowTable(localPatientTable);
             DataConnector dc = new DataConnector();
-            dc.TaggedDelete(localPatientParameterList, TableName.Registry_Table);
+            dc.TaggedDelete(localPatientParameterList, TableName.Registry);
             
             return true;
         }      
@@ -161,7 +161,7 @@ namespace Registry
             this.localUpdateTable.Rows.Add(nuevaFila);
 
             DataConnector PW = new DataConnector();
-            PW.Update(this.localUpdateTable, TableName.Registry_Table);
+            PW.Update(this.localUpdateTable, TableName.Registry);
             return true;
         }
     }

@@ -1612,11 +1612,11 @@ namespace Connector
                     break;
 
                 case TableName.BirthRegistration_Temp:
-                    sql_command = PhysicalDeleteQueries.DeleteBirthRegistration.ToString();
+                    sql_command = PhysicalDeleteQueries.DeleteBirthRegistration_Temp.ToString();
                     break;
 
                 case TableName.DeathRegistration_Temp:
-                    sql_command = PhysicalDeleteQueries.DeleteDeathRegistration.ToString();
+                    sql_command = PhysicalDeleteQueries.DeleteDeathRegistration_Temp.ToString();
                     break;
 
             }
@@ -2029,17 +2029,17 @@ namespace Connector
 
                 case TableName.UserGroup:
                     sql_command = SaveQueries.SaveUserGroup.ToString();
-                    nonAllowed = DataEnumerations.DataQueries.UserGroupParams.User_Group_ID.ToString();
+                    nonAllowed = DataEnumerations.DataQueries.UserGroupParams.O_UserGroup_ID.ToString();
                     break;
 
                 case TableName.BirthRegistration_Temp:
                     sql_command = SaveQueries.save_BirthRegistration_Temp.ToString();
-                    nonAllowed = DataEnumerations.DataQueries.BirthBusinessLogicParams.Office_Registration_ID.ToString();
+                    nonAllowed = DataEnumerations.DataQueries.BirthBusinessLogicParams.O_BirthRegistration_ID.ToString();
                     break;
 
                 case TableName.DeathRegistration_Temp:
                     sql_command = SaveQueries.saveDeathRegistration_Temp.ToString();
-                    nonAllowed = DataEnumerations.DataQueries.DeathBusinessLogicParams.Office_Registration_ID.ToString();
+                    nonAllowed = DataEnumerations.DataQueries.DeathBusinessLogicParams.O_DeathRegistration_ID.ToString();
                     break;
 
                 case TableName.Relationship:

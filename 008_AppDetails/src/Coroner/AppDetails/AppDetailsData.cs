@@ -1,6 +1,6 @@
 using DataEnumerations;
 using Connector;
-using DataEnumerations.CommonInterfaces;
+using static DataEnumerations.CommonInterfaces;
 using System.Data;
 using System;
 
@@ -136,7 +136,7 @@ namespace AppDetails
 
             PDP.addSingleParameter(DataQueries.CoronerParams.parID.ToString(), ID);
 
-            PDC.PhysicalDelete(PDP, TableName.AppParams);
+            PDC.PhysicalDelete(PDP, TableName.Coroner);
 
             return true;
         }
@@ -146,7 +146,7 @@ namespace AppDetails
             BDParameters PDP = new BDParameters();
 
             PDP.AddParameter(DataQueries.CoronerParams.parID, key);
-            System.Data.DataTable theResult = retrieve(DataQueries.Queries.sqlRetrieveAppParamsByID, PDP);
+            System.Data.DataTable theResult = retrieve(DataQueries.Queries.SelectAppDetails, PDP);
             System.Data.DataRow therow;
 
             if (theResult.Rows.Count > 0) therow = theResult.Rows[0];
@@ -160,7 +160,7 @@ namespace AppDetails
 
             PDP.addSingleRowTable(theResult);
             DataConnector PDC = new DataConnector();
-            PDC.TaggedDelete(PDP, TableName.AppParams);
+            PDC.TaggedDelete(PDP, TableName.Coroner);
 
             return true;
         }
@@ -180,7 +180,7 @@ namespace AppDetails
             }
             localUpdateTable.Rows.Add(rowData);
             DataConnector connectorUpdate = new DataConnector();
-            connectorUpdate.Update(localUpdateTable, TableName.AppParams);
+            connectorUpdate.Update(localUpdateTable, TableName.Coroner);
 
             return true;
         }

@@ -44,7 +44,7 @@ namespace UserObject
             } // end while
             localSaveTable.Rows.Add(one);
             Connector.DataConnector con = new Connector.DataConnector();
-            con.Save(localSaveTable, Connector.TableName.Client);
+            con.Save(localSaveTable, Connector.TableName.User);
             return true;
         }
 
@@ -57,16 +57,16 @@ namespace UserObject
         {
             DataTable table = new DataTable();
             table.Columns.Add(DataQueries.UserParams.EntryTime.ToString(), typeof(object));
-			table.Columns.Add(DataQueries.UserParams.deleted.ToString(), typeof(object));
-			table.Columns.Add(DataQueries.UserParams.Password.ToString(), typeof(object));
+			table.Columns.Add(DataQueries.UserParams.Deleted.ToString(), typeof(object));
+			table.Columns.Add(DataQueries.UserParams.password.ToString(), typeof(object));
 			table.Columns.Add(DataQueries.UserParams.description.ToString(), typeof(object));
 			table.Columns.Add(DataQueries.UserParams.privileges.ToString(), typeof(object));
 			table.Columns.Add(DataQueries.UserParams.Preferences.ToString(), typeof(object));
 			table.Columns.Add(DataQueries.UserParams.Mail.ToString(), typeof(object));
 			table.Columns.Add(DataQueries.UserParams.Type.ToString(), typeof(object));
 			table.Columns.Add(DataQueries.UserParams.User_ID.ToString(), typeof(object));
-			table.Columns.Add(DataQueries.UserParams.name.ToString(), typeof(object));
-			table.Columns.Add(DataQueries.UserParams.Available.ToString(), typeof(object));
+			table.Columns.Add(DataQueries.UserParams.Username.ToString(), typeof(object));
+			table.Columns.Add(DataQueries.UserParams.Active.ToString(), typeof(object));
             return table;
         }
         
@@ -81,14 +81,14 @@ namespace UserObject
             {
 				localSaveTable.Columns.Clear();
                 localSaveTable.Columns.Add(DataQueries.UserParams.EntryTime.ToString(), typeof(object));
-				localSaveTable.Columns.Add(DataQueries.UserParams.deleted.ToString(), typeof(object));
-				localSaveTable.Columns.Add(DataQueries.UserParams.Password.ToString(), typeof(object));
+				localSaveTable.Columns.Add(DataQueries.UserParams.Deleted.ToString(), typeof(object));
+				localSaveTable.Columns.Add(DataQueries.UserParams.password.ToString(), typeof(object));
 				localSaveTable.Columns.Add(DataQueries.UserParams.description.ToString(), typeof(object));
 				localSaveTable.Columns.Add(DataQueries.UserParams.privileges.ToString(), typeof(object));
 				localSaveTable.Columns.Add(DataQueries.UserParams.Preferences.ToString(), typeof(object));
 				localSaveTable.Columns.Add(DataQueries.UserParams.Mail.ToString(), typeof(object));
 				localSaveTable.Columns.Add(DataQueries.UserParams.Type.ToString(), typeof(object));
-				localSaveTable.Columns.Add(DataQueries.UserParams.name.ToString(), typeof(object));
+				localSaveTable.Columns.Add(DataQueries.UserParams.Username.ToString(), typeof(object));
 				localSaveTable.Columns.Add(DataQueries.UserParams.User_ID.ToString(), typeof(object));
                 return true;
             }
@@ -104,14 +104,14 @@ namespace UserObject
             {
 				localUpdateTable.Columns.Clear();
                 localUpdateTable.Columns.Add(DataQueries.UserParams.EntryTime.ToString(), typeof(object));
-				localUpdateTable.Columns.Add(DataQueries.UserParams.deleted.ToString(), typeof(object));
-				localUpdateTable.Columns.Add(DataQueries.UserParams.Password.ToString(), typeof(object));
+				localUpdateTable.Columns.Add(DataQueries.UserParams.Deleted.ToString(), typeof(object));
+				localUpdateTable.Columns.Add(DataQueries.UserParams.password.ToString(), typeof(object));
 				localUpdateTable.Columns.Add(DataQueries.UserParams.description.ToString(), typeof(object));
 				localUpdateTable.Columns.Add(DataQueries.UserParams.privileges.ToString(), typeof(object));
 				localUpdateTable.Columns.Add(DataQueries.UserParams.Preferences.ToString(), typeof(object));
 				localUpdateTable.Columns.Add(DataQueries.UserParams.Mail.ToString(), typeof(object));
 				localUpdateTable.Columns.Add(DataQueries.UserParams.Type.ToString(), typeof(object));
-				localUpdateTable.Columns.Add(DataQueries.UserParams.name.ToString(), typeof(object));
+				localUpdateTable.Columns.Add(DataQueries.UserParams.Username.ToString(), typeof(object));
 				localUpdateTable.Columns.Add(DataQueries.UserParams.User_ID.ToString(), typeof(object));
                 return true;
             }
@@ -173,7 +173,7 @@ namespace UserObject
             Connector.DataConnector con = new Connector.DataConnector();
             BDParameters delete = new BDParameters();
             delete.addSingleParameter(DataQueries.UserParams.User_ID.ToString(), User_ID);
-            con.PhysicalDelete(delete, Connector.TableName.Client);
+            con.PhysicalDelete(delete, Connector.TableName.User);
             return true;
         }
 
@@ -181,7 +181,7 @@ namespace UserObject
         {
             BDParameters parameterList = new BDParameters();
             parameterList.AddParameter(DataQueries.UserParams.User_ID, key);
-            DataTable delete = this.retrieve(DataQueries.Queries.User_Retrieve_by_available, parameterList);
+            DataTable delete = this.retrieve(DataQueries.Queries.SelectUser, parameterList);
             DataRow rowToDelete;
             if (delete.Rows.Count > 0)
             {
@@ -193,12 +193,12 @@ namespace UserObject
             }
 			delete.Columns.Remove("Entry_date");
             rowToDelete.BeginEdit();
-            rowToDelete[DataQueries.UserParams.deleted.ToString()] = true;
+            rowToDelete[DataQueries.UserParams.Deleted.ToString()] = true;
             rowToDelete.EndEdit();
             delete.AcceptChanges();
             parameterList.addSingleRowTable(delete);
             Connector.DataConnector con = new Connector.DataConnector();
-            con.TaggedDelete(parameterList, Connector.TableName.Client);
+            con.TaggedDelete(parameterList, Connector.TableName.User);
             return true;
         }
 
@@ -224,7 +224,7 @@ namespace UserObject
             localUpdateTable.Rows.Add(one);
 
             Connector.DataConnector con = new Connector.DataConnector();
-            con.Update(localUpdateTable, Connector.TableName.Client);
+            con.Update(localUpdateTable, Connector.TableName.User);
             return true;
         }
     }

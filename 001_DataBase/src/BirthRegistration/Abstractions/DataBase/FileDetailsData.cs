@@ -3,7 +3,7 @@ using System.Data;
 using System.Data.SqlClient;
 using Connector;
 using DataEnumerations;
-using DataEnumerations.CommonInterfaces;
+using static DataEnumerations.CommonInterfaces;
 using Registry;
 using District;
 
@@ -43,7 +43,7 @@ namespace FileDetails
             localSaveTable.Rows.Add(theRow);
 
             DataConnector theConnector = new DataConnector();
-            theConnector.Save(localSaveTable, TableName.Files);
+            theConnector.Save(localSaveTable, TableName.FileDetails);
             return true;
 
         }
@@ -227,7 +227,7 @@ namespace FileDetails
 
             theBDParameters.addSingleParameter(DataQueries.BirthRegistrationParams.ID.ToString(), ID);
 
-            theDataConnector.PhysicalDelete(theBDParameters, TableName.birth);
+            theDataConnector.PhysicalDelete(theBDParameters, TableName.BirthRegistration);
             return true;
 
         }
@@ -243,7 +243,7 @@ namespace FileDetails
 
             theBDParameters.AddParameter(DataQueries.BirthRegistrationParams.ID, key);
 
-            DataTable birthRecord = this.retrieve(DataQueries.Queries.BirthSelect, theBDParameters);
+            DataTable birthRecord = this.retrieve(DataQueries.Queries.SelectBirthRegistration, theBDParameters);
 
             DataRow birthRow;
 
@@ -265,7 +265,7 @@ namespace FileDetails
             theBDParameters.addSingleRowTable(birthRecord);
 
             DataConnector theDataConnector = new DataConnector();
-            theDataConnector.TaggedDelete(theBDParameters, TableName.birth);
+            theDataConnector.TaggedDelete(theBDParameters, TableName.BirthRegistration);
             return true;
         }
         #endregion
@@ -302,7 +302,7 @@ namespace FileDetails
                 localUpdateTable.Rows.Add(theRow);
 
                 DataConnector theConnector = new DataConnector();
-                theConnector.Update(localUpdateTable, TableName.FileDetails);
+                theConnector.Update(localUpdateTable, TableName.FileTracking);
                 return true;
             }
             catch
@@ -342,7 +342,7 @@ namespace FileDetails
                 localUpdateTable.Rows.Add(theRow);
 
                 DataConnector theConnector = new DataConnector();
-                theConnector.UpdateSend(localUpdateTable, TableName.FileDetails);
+                theConnector.UpdateSend(localUpdateTable, TableName.FileTracking);
                 return true;
             }
             catch
@@ -381,7 +381,7 @@ namespace FileDetails
                 localUpdateTable.Rows.Add(theRow);
 
                 DataConnector theConnector = new DataConnector();
-                theConnector.UpdateReceive(localUpdateTable, TableName.FileDetails);
+                theConnector.UpdateReceive(localUpdateTable, TableName.FileTracking);
                 return true;
             }
             catch
@@ -420,7 +420,7 @@ namespace FileDetails
                 localUpdateTable.Rows.Add(theRow);
 
                 DataConnector theConnector = new DataConnector();
-                theConnector.UpdateReceiveToStore(localUpdateTable, TableName.Files);
+                theConnector.UpdateReceiveToStore(localUpdateTable, TableName.FileDetails);
                 return true;
             }
             catch
@@ -459,7 +459,7 @@ namespace FileDetails
                 localUpdateTable.Rows.Add(theRow);
 
                 DataConnector theConnector = new DataConnector();
-                theConnector.UpdateDepartmentSend(localUpdateTable, TableName.FileDetails);
+                theConnector.UpdateDepartmentSend(localUpdateTable, TableName.FileTracking);
                 return true;
             }
             catch
@@ -498,7 +498,7 @@ namespace FileDetails
                 localUpdateTable.Rows.Add(theRow);
 
                 DataConnector theConnector = new DataConnector();
-                theConnector.UpdateDepartmentReceive(localUpdateTable, TableName.FileDetails);
+                theConnector.UpdateDepartmentReceive(localUpdateTable, TableName.FileTracking);
                 return true;
             }
             catch
@@ -537,7 +537,7 @@ namespace FileDetails
                 localUpdateTable.Rows.Add(theRow);
 
                 DataConnector theConnector = new DataConnector();
-                theConnector.UpdateSendFromStore(localUpdateTable, TableName.Files);
+                theConnector.UpdateSendFromStore(localUpdateTable, TableName.FileDetails);
                 return true;
             }
             catch
@@ -596,7 +596,7 @@ namespace FileDetails
                 theRow["districtname"] = birthRecordRow[DataQueries.BirthRegistrationViewParams.LocationDistrict.ToString()];
                 try
                 {
-                    datetime_dayoftheMonth = Convert.ToDateTime(birthRecordRow[DataQueries.BirthRegistrationViewParams.DateOfBirth.ToString()]);
+                    datetime_dayoftheMonth = Convert.ToDateTime(birthRecordRow[DataQueries.BirthRegistrationViewParams.Date_Of_Birth.ToString()]);
                     theRow["birthdayno"] = theCommonFunctions.extractDateNo(datetime_dayoftheMonth).ToUpper();
                     theRow["birthmonthyear"] = theCommonFunctions.extractMonthYear(datetime_dayoftheMonth).ToUpper();
                 }
@@ -604,12 +604,12 @@ namespace FileDetails
                 {
                 }
 
-                registryResultTable = theRegistryDA.retrieve(DataQueries.Queries.RegistrySelect, DataQueries.RegistryParams.ID, birthRecordRow[DataQueries.BirthRegistrationViewParams.Registry_RegID.ToString()]);
+                registryResultTable = theRegistryDA.retrieve(DataQueries.Queries.SelectRegistry, DataQueries.RegistryParams.Registry_ID, birthRecordRow[DataQueries.BirthRegistrationViewParams.Registry_RegID.ToString()]);
 
                 if (registryResultTable.Rows.Count > 0)
                 {
                     registryRow = registryResultTable.Rows[0];
-                    theRow["registryname"] = registryRow[DataQueries.RegistryParams.Name.ToString()];
+                    theRow["registryname"] = registryRow[DataQueries.RegistryParams.Registry_Name.ToString()];
                 }
 
                 theRow["childgender"] = birthRecordRow[DataQueries.BirthRegistrationViewParams.Gender.ToString()];
@@ -620,8 +620,8 @@ namespace FileDetails
                 theRow["currentday"] = theCommonFunctions.extractDateNo(DateTime.Today).ToUpper();
                 theRow["currentmonthyear"] = theCommonFunctions.extractMonthYear(DateTime.Today).ToUpper();
                 theRow["recordid"] = birthRecordRow[DataQueries.BirthRegistrationViewParams.ID.ToString()];
-                theRow["serialnumber"] = birthRecordRow[DataQueries.BirthRegistrationViewParams.SerialNumber.ToString()];
-                theRow["entryno"] = birthRecordRow[DataQueries.BirthRegistrationViewParams.EntryNumber.ToString()];
+                theRow["serialnumber"] = birthRecordRow[DataQueries.BirthRegistrationViewParams.Serial_Number.ToString()];
+                theRow["entryno"] = birthRecordRow[DataQueries.BirthRegistrationViewParams.Entry_number.ToString()];
                 resultDataTable.Rows.Add(theRow);
             }
 
@@ -682,16 +682,16 @@ namespace FileDetails
             {
                 birthRecordRow = birthRecordResultTable.Rows[0];
                 DataRow theRow = resultDataTable.NewRow();
-                registryResultTable = theRegistryDA.retrieve(DataQueries.Queries.RegistrySelect, DataQueries.RegistryParams.ID, birthRecordRow[DataQueries.BirthRegistrationViewParams.Registry_RegID.ToString()]);
+                registryResultTable = theRegistryDA.retrieve(DataQueries.Queries.SelectRegistry, DataQueries.RegistryParams.Registry_ID, birthRecordRow[DataQueries.BirthRegistrationViewParams.Registry_RegID.ToString()]);
                 if (registryResultTable.Rows.Count > 0)
                 {
                     registryRow = registryResultTable.Rows[0];
-                    theRow["registryname"] = registryRow[DataQueries.RegistryParams.Name.ToString()];
-                    districtResultTable = theDistrictDA.retrieve(DataQueries.Queries.DistrictSelect, DataQueries.DistrictParams.id, registryRow[DataQueries.RegistryParams.District_id.ToString()]);
+                    theRow["registryname"] = registryRow[DataQueries.RegistryParams.Registry_Name.ToString()];
+                    districtResultTable = theDistrictDA.retrieve(DataQueries.Queries.SelectDistrict, DataQueries.DistrictParams.District_code, registryRow[DataQueries.RegistryParams.District_Code.ToString()]);
                     if (districtResultTable.Rows.Count > 0)
                     {
                         districtRow = districtResultTable.Rows[0];
-                        theRow["registrydistrict"] = districtRow[DataQueries.DistrictParams.Name.ToString()];
+                        theRow["registrydistrict"] = districtRow[DataQueries.DistrictParams.District_Name.ToString()];
                     }
                 }
                 theRow["nameofchild"] = theCommonFunctions.extractFullname(birthRecordRow[DataQueries.BirthRegistrationViewParams.ChildFirstName.ToString()].ToString(), birthRecordRow[DataQueries.BirthRegistrationViewParams.ChildOtherName.ToString()].ToString(), birthRecordRow[DataQueries.BirthRegistrationViewParams.ChildLastName.ToString()].ToString());
@@ -701,13 +701,13 @@ namespace FileDetails
                 theRow["fathernationality"] = birthRecordRow[DataQueries.BirthRegistrationViewParams.FatherNationality.ToString()];
                 theRow["fatherreligion"] = birthRecordRow[DataQueries.BirthRegistrationViewParams.FatherReligion.ToString()];
                 theRow["mothernationality"] = birthRecordRow[DataQueries.BirthRegistrationViewParams.MotherNationality.ToString()];
-                theRow["serialnumber"] = birthRecordRow[DataQueries.BirthRegistrationViewParams.SerialNumber.ToString()];
-                theRow["entryno"] = birthRecordRow[DataQueries.BirthRegistrationViewParams.EntryNumber.ToString()];
+                theRow["serialnumber"] = birthRecordRow[DataQueries.BirthRegistrationViewParams.Serial_Number.ToString()];
+                theRow["entryno"] = birthRecordRow[DataQueries.BirthRegistrationViewParams.Entry_number.ToString()];
                 theRow["mothermaidenname"] = theCommonFunctions.extractFullname(birthRecordRow[DataQueries.BirthRegistrationViewParams.MotherFirstName.ToString()].ToString(), birthRecordRow[DataQueries.BirthRegistrationViewParams.MotherOtherName.ToString()].ToString(), birthRecordRow[DataQueries.BirthRegistrationViewParams.MotherMaidenName.ToString()].ToString());
 
                 try
                 {
-                    DateTime theDate = Convert.ToDateTime(birthRecordRow[DataQueries.BirthRegistrationViewParams.DateOfBirth.ToString()]);
+                    DateTime theDate = Convert.ToDateTime(birthRecordRow[DataQueries.BirthRegistrationViewParams.Date_Of_Birth.ToString()]);
                     String[] dateOnly = theDate.ToLongDateString().Split(new string[] { " " }, StringSplitOptions.RemoveEmptyEntries);
                     String postFix = "TH";
                     dateOnly[2] = dateOnly[2].Trim(new char[] { ',' });
@@ -933,16 +933,16 @@ namespace FileDetails
             {
                 birthRecordRow = birthRecordResultTable.Rows[0];
                 DataRow theRow = resultDataTable.NewRow();
-                registryResultTable = theRegistryDA.retrieve(DataQueries.Queries.RegistrySelect, DataQueries.RegistryParams.ID, birthRecordRow[DataQueries.BirthRegistrationViewParams.Registry_RegID.ToString()]);
+                registryResultTable = theRegistryDA.retrieve(DataQueries.Queries.SelectRegistry, DataQueries.RegistryParams.Registry_ID, birthRecordRow[DataQueries.BirthRegistrationViewParams.Registry_RegID.ToString()]);
                 if (registryResultTable.Rows.Count > 0)
                 {
                     registryRow = registryResultTable.Rows[0];
-                    theRow["registryname"] = registryRow[DataQueries.RegistryParams.Name.ToString()];
-                    districtResultTable = theDistrictDA.retrieve(DataQueries.Queries.DistrictSelect, DataQueries.DistrictParams.id, registryRow[DataQueries.RegistryParams.District_id.ToString()]);
+                    theRow["registryname"] = registryRow[DataQueries.RegistryParams.Registry_Name.ToString()];
+                    districtResultTable = theDistrictDA.retrieve(DataQueries.Queries.SelectDistrict, DataQueries.DistrictParams.District_code, registryRow[DataQueries.RegistryParams.District_Code.ToString()]);
                     if (districtResultTable.Rows.Count > 0)
                     {
                         districtRow = districtResultTable.Rows[0];
-                        theRow["registrydistrict"] = districtRow[DataQueries.DistrictParams.Name.ToString()];
+                        theRow["registrydistrict"] = districtRow[DataQueries.DistrictParams.District_Name.ToString()];
                     }
                 }
                 theRow["nameofchild"] = theCommonFunctions.extractFullname(birthRecordRow[DataQueries.BirthRegistrationViewParams.ChildFirstName.ToString()].ToString(), birthRecordRow[DataQueries.BirthRegistrationViewParams.ChildOtherName.ToString()].ToString(), birthRecordRow[DataQueries.BirthRegistrationViewParams.ChildLastName.ToString()].ToString());
@@ -952,12 +952,12 @@ namespace FileDetails
                 theRow["fathernationality"] = birthRecordRow[DataQueries.BirthRegistrationViewParams.FatherNationality.ToString()];
                 theRow["fatherreligion"] = birthRecordRow[DataQueries.BirthRegistrationViewParams.FatherReligion.ToString()];
                 theRow["mothernationality"] = birthRecordRow[DataQueries.BirthRegistrationViewParams.MotherNationality.ToString()];
-                theRow["entryno"] = birthRecordRow[DataQueries.BirthRegistrationViewParams.EntryNumber.ToString()];
-                theRow["serialnumber"] = birthRecordRow[DataQueries.BirthRegistrationViewParams.SerialNumber.ToString()];
+                theRow["entryno"] = birthRecordRow[DataQueries.BirthRegistrationViewParams.Entry_number.ToString()];
+                theRow["serialnumber"] = birthRecordRow[DataQueries.BirthRegistrationViewParams.Serial_Number.ToString()];
                 theRow["mothermaidenname"] = theCommonFunctions.extractFullname(birthRecordRow[DataQueries.BirthRegistrationViewParams.MotherFirstName.ToString()].ToString(), birthRecordRow[DataQueries.BirthRegistrationViewParams.MotherOtherName.ToString()].ToString(), birthRecordRow[DataQueries.BirthRegistrationViewParams.MotherMaidenName.ToString()].ToString());
                 try
                 {
-                    DateTime theDate = Convert.ToDateTime(birthRecordRow[DataQueries.BirthRegistrationViewParams.DateOfBirth.ToString()]);
+                    DateTime theDate = Convert.ToDateTime(birthRecordRow[DataQueries.BirthRegistrationViewParams.Date_Of_Birth.ToString()]);
                     String[] dateOnly = theDate.ToLongDateString().Split(new string[] { " " }, StringSplitOptions.RemoveEmptyEntries);
                     String postFix = "TH";
                     dateOnly[2] = dateOnly[2].Trim(new char[] { ',' }).TrimStart(new char[] { '0' });

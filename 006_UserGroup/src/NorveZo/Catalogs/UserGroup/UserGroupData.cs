@@ -4,8 +4,8 @@ using System.Data;
 using System.Data.SqlClient;
 using Connector;
 using DataEnumerations;
-using DataEnumerations.DataQueries;
-using DataEnumerations.CommonInterfaces;
+using static DataEnumerations.DataQueries;
+using static DataEnumerations.CommonInterfaces;
 
 namespace UserGroup
 {
@@ -44,8 +44,8 @@ namespace UserGroup
         #region IE Retrieve
         public DataTable generateTable(){
             DataTable resultado = new DataTable();
-            resultado.Columns.Add(UserGroupParams.deleted.ToString(), typeof(System.Object));
-            resultado.Columns.Add(UserGroupParams.name.ToString(), typeof(System.Object));
+            resultado.Columns.Add(UserGroupParams.Deleted.ToString(), typeof(System.Object));
+            resultado.Columns.Add(UserGroupParams.NameOfGroup.ToString(), typeof(System.Object));
             resultado.Columns.Add(UserGroupParams.O_UserGroup_ID.ToString(), typeof(System.Object));
             resultado.Columns.Add(UserGroupParams.UserGroup_ID.ToString(), typeof(System.Object));
             return resultado;
@@ -55,8 +55,8 @@ namespace UserGroup
             try
             {
                 localSaveTable.Columns.Clear();
-                localSaveTable.Columns.Add(UserGroupParams.deleted.ToString(), typeof(System.Object));
-                localSaveTable.Columns.Add(UserGroupParams.name.ToString(), typeof(System.Object));
+                localSaveTable.Columns.Add(UserGroupParams.Deleted.ToString(), typeof(System.Object));
+                localSaveTable.Columns.Add(UserGroupParams.NameOfGroup.ToString(), typeof(System.Object));
                 localSaveTable.Columns.Add(UserGroupParams.O_UserGroup_ID.ToString(), typeof(System.Object));
                 localSaveTable.Columns.Add(UserGroupParams.UserGroup_ID.ToString(), typeof(System.Object));
                 localSaveTable.Columns.Add(UserGroupParams.Principal.ToString(), typeof(System.Object));
@@ -69,8 +69,8 @@ namespace UserGroup
             try
             {
                 localUpdateTable.Columns.Clear();
-                localUpdateTable.Columns.Add(UserGroupParams.deleted.ToString(), typeof(System.Object));
-                localUpdateTable.Columns.Add(UserGroupParams.name.ToString(), typeof(System.Object));
+                localUpdateTable.Columns.Add(UserGroupParams.Deleted.ToString(), typeof(System.Object));
+                localUpdateTable.Columns.Add(UserGroupParams.NameOfGroup.ToString(), typeof(System.Object));
                 localUpdateTable.Columns.Add(UserGroupParams.O_UserGroup_ID.ToString(), typeof(System.Object));
                 localUpdateTable.Columns.Add(UserGroupParams.UserGroup_ID.ToString(), typeof(System.Object));
                 localUpdateTable.Columns.Add(UserGroupParams.Principal.ToString(), typeof(System.Object));
@@ -127,7 +127,7 @@ namespace UserGroup
         {
             BDParameters parameterList = new BDParameters();
             parameterList.AddParameter(UserGroupParams.UserGroup_ID, key);
-            DataTable tablaid = retrieve(Queries.GetForUpdateUserGroupById, parameterList);
+            DataTable tablaid = retrieve(Queries.SelectUserGroup, parameterList);
             tablaid.Columns.Add("O_UserGroup_ID");
             DataRow lafila;
             if (tablaid.Rows.Count > 0)
@@ -137,7 +137,7 @@ namespace UserGroup
             else { return false; }
             lafila.BeginEdit();
 
-            lafila[UserGroupParams.deleted.ToString()] = true;
+            lafila[UserGroupParams.Deleted.ToString()] = true;
             lafila["O_UserGroup_ID"] = System.DBNull.Value;
             lafila.EndEdit();
             tablaid.AcceptChanges();

@@ -30,7 +30,7 @@ namespace BusinessLogic
                 localBirthSaveTable.Rows.Add(Row);
                 int key = -1;
                 Connector.DataConnector d = new Connector.DataConnector();
-                d.Save(localBirthSaveTable, Connector.TableName.tbTempBirthRegistration, ref key);
+                d.Save(localBirthSaveTable, Connector.TableName.BirthRegistration_Temp, ref key);
 
                 return key;
             
@@ -54,8 +54,8 @@ namespace BusinessLogic
             localBirthSaveTable.Columns.Clear();
             localBirthSaveTable.Columns.Add(DataEnumerations.DataQueries.BirthBusinessLogicParams.ChildsLastName.ToString(), typeof(System.Object));
             localBirthSaveTable.Columns.Add(DataEnumerations.DataQueries.BirthBusinessLogicParams.ID.ToString(), typeof(System.Object));
-            localBirthSaveTable.Columns.Add(DataEnumerations.DataQueries.BirthBusinessLogicParams.DateOfBirth.ToString(), typeof(System.Object));
-            localBirthSaveTable.Columns.Add(DataEnumerations.DataQueries.BirthBusinessLogicParams.DistrictOfDeliveryLocation.ToString(), typeof(System.Object));
+            localBirthSaveTable.Columns.Add(DataEnumerations.DataQueries.BirthBusinessLogicParams.Date_of_Birth.ToString(), typeof(System.Object));
+            localBirthSaveTable.Columns.Add(DataEnumerations.DataQueries.BirthBusinessLogicParams.District_of_Delivery_Location.ToString(), typeof(System.Object));
             localBirthSaveTable.Columns.Add(DataEnumerations.DataQueries.BirthBusinessLogicParams.Delete_Old_Record.ToString(), typeof(System.Object));
             localBirthSaveTable.Columns.Add(DataEnumerations.DataQueries.BirthBusinessLogicParams.FatherLastName.ToString(), typeof(System.Object));
             localBirthSaveTable.Columns.Add(DataEnumerations.DataQueries.BirthBusinessLogicParams.FatherOtherName.ToString(), typeof(System.Object));
@@ -109,6 +109,7 @@ namespace BusinessLogic
             localBirthSaveTable.Columns.Add(DataEnumerations.DataQueries.BirthBusinessLogicParams.Normal_Normal_District_Code.ToString(), typeof(System.Object));                                    localBirthSaveTable.Columns.Add(DataEnumerations.DataQueries.BirthBusinessLogicParams.District_Of_Residence_Father.ToString(), typeof(System.Object));
             localBirthSaveTable.Columns.Add(DataEnumerations.DataQueries.BirthBusinessLogicParams.District_Of_Residence_Mother.ToString(), typeof(System.Object));
             localBirthSaveTable.Columns.Add(DataEnumerations.DataQueries.BirthBusinessLogicParams.Town_Of_Registration.ToString(), typeof(System.Object));
+            localBirthSaveTable.Columns.Add(DataEnumerations.DataQueries.BirthBusinessLogicParams.O_BirthRegistration_ID.ToString(), typeof(System.Object));
 
             return true;
         }
@@ -117,8 +118,8 @@ namespace BusinessLogic
             localBirthUpdateTable.Columns.Clear();
             localBirthUpdateTable.Columns.Add(DataEnumerations.DataQueries.BirthBusinessLogicParams.ChildsLastName.ToString(), typeof(System.Object));
             localBirthUpdateTable.Columns.Add(DataEnumerations.DataQueries.BirthBusinessLogicParams.ID.ToString(), typeof(System.Object));
-            localBirthUpdateTable.Columns.Add(DataEnumerations.DataQueries.BirthBusinessLogicParams.DateOfBirth.ToString(), typeof(System.Object));
-            localBirthUpdateTable.Columns.Add(DataEnumerations.DataQueries.BirthBusinessLogicParams.DistrictOfDeliveryLocation.ToString(), typeof(System.Object));
+            localBirthUpdateTable.Columns.Add(DataEnumerations.DataQueries.BirthBusinessLogicParams.Date_of_Birth.ToString(), typeof(System.Object));
+            localBirthUpdateTable.Columns.Add(DataEnumerations.DataQueries.BirthBusinessLogicParams.District_of_Delivery_Location.ToString(), typeof(System.Object));
             localBirthUpdateTable.Columns.Add(DataEnumerations.DataQueries.BirthBusinessLogicParams.Delete_Old_Record.ToString(), typeof(System.Object));
             localBirthUpdateTable.Columns.Add(DataEnumerations.DataQueries.BirthBusinessLogicParams.FatherLastName.ToString(), typeof(System.Object));
             localBirthUpdateTable.Columns.Add(DataEnumerations.DataQueries.BirthBusinessLogicParams.FatherOtherName.ToString(), typeof(System.Object));
@@ -182,7 +183,7 @@ namespace BusinessLogic
             {
                 DataEnumerations.BDParameters SelectionParameters = new DataEnumerations.BDParameters();
                 SelectionParameters.AddParameter(DataEnumerations.DataQueries.BirthBusinessLogicRetrieveParams.KeyBeingQueried, key);
-                DataTable tableExisting = this.birthRetrieveRegistration(DataEnumerations.DataQueries.Queries.V_BirthRegistration_Top, SelectionParameters);
+                DataTable tableExisting = this.birthRetrieveRegistration(DataEnumerations.DataQueries.Queries.SelectBirthRegistration, SelectionParameters);
                 tableExisting.Columns.Add("O_BirthRegistration_ID");
                 DataRow currentRow;
 
@@ -200,7 +201,7 @@ namespace BusinessLogic
                 SelectionParameters.addSingleRowTable(tableExisting);
 
                 Connector.DataConnector d = new Connector.DataConnector();
-                d.TaggedDelete(SelectionParameters, Connector.TableName.tbBirthRegistration);
+                d.TaggedDelete(SelectionParameters, Connector.TableName.BirthRegistration);
                 return true;
             }
 
@@ -213,7 +214,7 @@ namespace BusinessLogic
             DataEnumerations.BDParameters SelectionParameters = new DataEnumerations.BDParameters();
             SelectionParameters.addSingleParameter(DataEnumerations.DataQueries.BirthBusinessLogicParams.ID.ToString(), key);
 
-            d.PhysicalDelete(SelectionParameters, Connector.TableName.tbBirthRegistration);
+            d.PhysicalDelete(SelectionParameters, Connector.TableName.BirthRegistration);
             return true;
         }
 
@@ -234,7 +235,7 @@ namespace BusinessLogic
         
                 localBirthUpdateTable.Rows.Add(Row);
                 Connector.DataConnector d = new Connector.DataConnector();
-                d.Update(localBirthUpdateTable, Connector.TableName.tbBirthRegistration);
+                d.Update(localBirthUpdateTable, Connector.TableName.BirthRegistration);
 
             return true;
         }
@@ -255,7 +256,7 @@ namespace BusinessLogic
             DataEnumerations.BDParameters SelectionParameters = new DataEnumerations.BDParameters();
             SelectionParameters.addSingleParameter(DataEnumerations.DataQueries.BirthBusinessLogicParams.ID.ToString(), key);
 
-            bool success = d.Control(SelectionParameters, Connector.ControlQueries.TransferToMainBirth
+            bool success = d.Control(SelectionParameters, Connector.ControlQueries.Copy_BirthRegistration_To_Permanent
 );
 
             return success;
@@ -268,7 +269,7 @@ namespace BusinessLogic
             DataTable table = new DataTable();
             DataEnumerations.BDParameters array = new DataEnumerations.BDParameters();
 
-            if (Sex == DataEnumerations.DataQueries.Sex.BOTH)
+            if (Sex == DataEnumerations.DataQueries.Sex.BothSexes)
             {
                 array.addSingleParameter(DataEnumerations.DataQueries.BirthRegistrationCountParams.Sex.ToString(), System.DBNull.Value);
             }
@@ -278,22 +279,22 @@ namespace BusinessLogic
             }
             if (PlaceOfDelivery == "")
             {
-                array.addSingleParameter(DataEnumerations.DataQueries.BirthRegistrationCountParams.PlaceOfDelivery.ToString(), System.DBNull.Value);
+                array.addSingleParameter(DataEnumerations.DataQueries.BirthRegistrationCountParams.Place_of_Delivery.ToString(), System.DBNull.Value);
             }
             else
             {
-                array.addSingleParameter(DataEnumerations.DataQueries.BirthRegistrationCountParams.PlaceOfDelivery.ToString(), PlaceOfDelivery.ToString());
+                array.addSingleParameter(DataEnumerations.DataQueries.BirthRegistrationCountParams.Place_of_Delivery.ToString(), PlaceOfDelivery.ToString());
             }
-            array.addSingleParameter(DataEnumerations.DataQueries.BirthRegistrationCountParams.AgeRangeType.ToString(), AgeRangeType.ToString());
+            array.addSingleParameter(DataEnumerations.DataQueries.BirthRegistrationCountParams.AgeRange_Type.ToString(), AgeRangeType.ToString());
             array.addSingleParameter(DataEnumerations.DataQueries.BirthRegistrationCountParams.AgeRangeFrom.ToString(), AgeRangeFrom);
             array.addSingleParameter(DataEnumerations.DataQueries.BirthRegistrationCountParams.AgeRangeTo.ToString(), AgeRangeTo);
-            array.addSingleParameter(DataEnumerations.DataQueries.BirthRegistrationCountParams.DistrictCode.ToString(), DistrictCode);
+            array.addSingleParameter(DataEnumerations.DataQueries.BirthRegistrationCountParams.District_code.ToString(), DistrictCode);
             array.addSingleParameter(DataEnumerations.DataQueries.BirthRegistrationCountParams.DistrictOfDeliveryLocation.ToString(), District_of_Delivery_location);
             array.addSingleParameter(DataEnumerations.DataQueries.BirthRegistrationCountParams.NormalRegistration.ToString(), NormalRegistration);
-            array.addSingleParameter(DataEnumerations.DataQueries.BirthRegistrationCountParams.RegionCode.ToString(), RegionalCode);
-            array.addSingleParameter(DataEnumerations.DataQueries.BirthRegistrationCountParams.RegistryCode.ToString(), Registry_Code);
+            array.addSingleParameter(DataEnumerations.DataQueries.BirthRegistrationCountParams.Regional_code.ToString(), RegionalCode);
+            array.addSingleParameter(DataEnumerations.DataQueries.BirthRegistrationCountParams.Registry_Code.ToString(), Registry_Code);
             Connector.DataConnector d = new Connector.DataConnector();
-            table = d.Retrieve(DataEnumerations.DataQueries.Queries.BirthRegistrationCount.ToString(), array);
+            table = d.Retrieve(DataEnumerations.DataQueries.Queries.SelectBirthRegistrationCount.ToString(), array);
             if (table.Rows.Count > 0)
             {
                 System.Data.DataRow currentRow = table.Rows[0];
@@ -311,7 +312,7 @@ namespace BusinessLogic
         {
             DataTable table = new DataTable();
             DataEnumerations.BDParameters array = new DataEnumerations.BDParameters();
-            if (Sex == DataEnumerations.DataQueries.Sex.BOTH)
+            if (Sex == DataEnumerations.DataQueries.Sex.BothSexes)
             {
                 array.addSingleParameter(DataEnumerations.DataQueries.BirthRegistrationRecordsParams.Sex.ToString(), System.DBNull.Value);
             }
@@ -321,20 +322,20 @@ namespace BusinessLogic
             }
             if (Place_of_Delivery == "")
             {
-                array.addSingleParameter(DataEnumerations.DataQueries.BirthRegistrationRecordsParams.PlaceOfDelivery.ToString(), System.DBNull.Value);
+                array.addSingleParameter(DataEnumerations.DataQueries.BirthRegistrationRecordsParams.Place_of_Delivery.ToString(), System.DBNull.Value);
             }
             else
             {
-                array.addSingleParameter(DataEnumerations.DataQueries.BirthRegistrationRecordsParams.PlaceOfDelivery.ToString(), Place_of_Delivery.ToString());
+                array.addSingleParameter(DataEnumerations.DataQueries.BirthRegistrationRecordsParams.Place_of_Delivery.ToString(), Place_of_Delivery.ToString());
             }
             array.addSingleParameter(DataEnumerations.DataQueries.BirthRegistrationRecordsParams.AgeRangeFrom.ToString(), AgeRangeFrom);
             array.addSingleParameter(DataEnumerations.DataQueries.BirthRegistrationRecordsParams.AgeRangeTo.ToString(), AgeRangeTo);
             array.addSingleParameter(DataEnumerations.DataQueries.BirthRegistrationRecordsParams.DateofRegistrationRangeFrom.ToString(), DateofRegistrationRangeFrom);
             array.addSingleParameter(DataEnumerations.DataQueries.BirthRegistrationRecordsParams.DateofRegistrationRangeTo.ToString(), DateofRegistrationRangeTo);
-            array.addSingleParameter(DataEnumerations.DataQueries.BirthRegistrationRecordsParams.RegistryCode.ToString(), Registry_Code);
+            array.addSingleParameter(DataEnumerations.DataQueries.BirthRegistrationRecordsParams.Registry_Code.ToString(), Registry_Code);
             array.addSingleParameter(DataEnumerations.DataQueries.BirthRegistrationRecordsParams.DistrictOfDeliveryLocation.ToString(), District_of_Delivery_location);
-            array.addSingleParameter(DataEnumerations.DataQueries.BirthRegistrationRecordsParams.RegionCode.ToString(), RegionalCode);
-            array.addSingleParameter(DataEnumerations.DataQueries.BirthRegistrationRecordsParams.DistrictCode.ToString(), DistrictCode);
+            array.addSingleParameter(DataEnumerations.DataQueries.BirthRegistrationRecordsParams.Regional_code.ToString(), RegionalCode);
+            array.addSingleParameter(DataEnumerations.DataQueries.BirthRegistrationRecordsParams.District_code.ToString(), DistrictCode);
             if (NormalRegistration == true)
             {
                 array.addSingleParameter(DataEnumerations.DataQueries.BirthRegistrationRecordsParams.NormalRegistration.ToString(), 1);
@@ -345,7 +346,7 @@ namespace BusinessLogic
             }
 
             Connector.DataConnector d = new Connector.DataConnector();
-            table = d.Retrieve(DataEnumerations.DataQueries.Queries.BirthRecordsForDataEntry.ToString(), array);
+            table = d.Retrieve(DataEnumerations.DataQueries.Queries.SelectBirthRegistrationRecords.ToString(), array);
 
             return table;
         }
@@ -355,13 +356,13 @@ namespace BusinessLogic
             DataEnumerations.BDParameters array = new DataEnumerations.BDParameters();
             array.addSingleParameter(DataEnumerations.DataQueries.BirthRegistrationCountReportParams.DateofRegistrationRangeFrom.ToString(), DateofRegistrationRangeFrom);
             array.addSingleParameter(DataEnumerations.DataQueries.BirthRegistrationCountReportParams.DateofRegistrationRangeTo.ToString(), DateofRegistrationRangeTo);
-            array.addSingleParameter(DataEnumerations.DataQueries.BirthRegistrationCountReportParams.DistrictCode.ToString(), DistrictCode);
-            array.addSingleParameter(DataEnumerations.DataQueries.BirthRegistrationCountReportParams.DistrictOfBirthLocation.ToString(), Town_of_Delivery_location);
+            array.addSingleParameter(DataEnumerations.DataQueries.BirthRegistrationCountReportParams.District_code.ToString(), DistrictCode);
+            array.addSingleParameter(DataEnumerations.DataQueries.BirthRegistrationCountReportParams.Town_of_Delivery_location.ToString(), Town_of_Delivery_location);
             array.addSingleParameter(DataEnumerations.DataQueries.BirthRegistrationCountReportParams.NormalRegistration.ToString(), NormalRegistration);
-            array.addSingleParameter(DataEnumerations.DataQueries.BirthRegistrationCountReportParams.RegionCode.ToString(), RegionalCode);
+            array.addSingleParameter(DataEnumerations.DataQueries.BirthRegistrationCountReportParams.Regional_code.ToString(), RegionalCode);
             array.addSingleParameter(DataEnumerations.DataQueries.BirthRegistrationCountReportParams.Registry_Code.ToString(), Registry_Code);
             Connector.DataConnector d = new Connector.DataConnector();
-            table = d.Retrieve(DataEnumerations.DataQueries.Queries.BirthRegistrationCountReport.ToString(), array);
+            table = d.Retrieve(DataEnumerations.DataQueries.Queries.SelectBirthRegistrationCountReport.ToString(), array);
             return table;
         }
 
@@ -371,14 +372,14 @@ namespace BusinessLogic
             DataEnumerations.BDParameters array = new DataEnumerations.BDParameters();
             array.addSingleParameter(DataEnumerations.DataQueries.BirthRegistrationCountReportParams.DateofRegistrationRangeFrom.ToString(), DateofRegistrationRangeFrom);
             array.addSingleParameter(DataEnumerations.DataQueries.BirthRegistrationCountReportParams.DateofRegistrationRangeTo.ToString(), DateofRegistrationRangeTo);
-            array.addSingleParameter(DataEnumerations.DataQueries.BirthRegistrationCountReportParams.DistrictCode.ToString(), DistrictCode);
-            array.addSingleParameter(DataEnumerations.DataQueries.BirthRegistrationCountReportParams.DistrictOfBirthLocation.ToString(), Town_of_Delivery_location);
+            array.addSingleParameter(DataEnumerations.DataQueries.BirthRegistrationCountReportParams.District_code.ToString(), DistrictCode);
+            array.addSingleParameter(DataEnumerations.DataQueries.BirthRegistrationCountReportParams.Town_of_Delivery_location.ToString(), Town_of_Delivery_location);
             array.addSingleParameter(DataEnumerations.DataQueries.BirthRegistrationCountReportParams.NormalRegistration.ToString(), NormalRegistration);
-            array.addSingleParameter(DataEnumerations.DataQueries.BirthRegistrationCountReportParams.RegionCode.ToString(), RegionalCode);
+            array.addSingleParameter(DataEnumerations.DataQueries.BirthRegistrationCountReportParams.Regional_code.ToString(), RegionalCode);
             array.addSingleParameter(DataEnumerations.DataQueries.BirthRegistrationCountReportParams.Registry_Code.ToString(), Registry_Code);
             array.addSingleParameter(DataEnumerations.DataQueries.BirthRegistrationCountReportParams.Batch_Month.ToString(), Batch_Month);
             Connector.DataConnector d = new Connector.DataConnector();
-            table = d.Retrieve(DataEnumerations.DataQueries.Queries.V_Birth_Rpt_On_Blank_Receipt_Date.ToString(), array);
+            table = d.Retrieve(DataEnumerations.DataQueries.Queries.SelectReportOnBlankReceiptDate.ToString(), array);
             return table;
         }
 
@@ -388,15 +389,15 @@ namespace BusinessLogic
             DataEnumerations.BDParameters array = new DataEnumerations.BDParameters();
             array.addSingleParameter(DataEnumerations.DataQueries.BirthRegistrationCountReportParams.DateofRegistrationRangeFrom.ToString(), DateofRegistrationRangeFrom);
             array.addSingleParameter(DataEnumerations.DataQueries.BirthRegistrationCountReportParams.DateofRegistrationRangeTo.ToString(), DateofRegistrationRangeTo);
-            array.addSingleParameter(DataEnumerations.DataQueries.BirthRegistrationCountReportParams.DistrictCode.ToString(), DistrictCode);
-            array.addSingleParameter(DataEnumerations.DataQueries.BirthRegistrationCountReportParams.DistrictOfBirthLocation.ToString(), Town_of_Delivery_location);
+            array.addSingleParameter(DataEnumerations.DataQueries.BirthRegistrationCountReportParams.District_code.ToString(), DistrictCode);
+            array.addSingleParameter(DataEnumerations.DataQueries.BirthRegistrationCountReportParams.Town_of_Delivery_location.ToString(), Town_of_Delivery_location);
             array.addSingleParameter(DataEnumerations.DataQueries.BirthRegistrationCountReportParams.NormalRegistration.ToString(), NormalRegistration);
-            array.addSingleParameter(DataEnumerations.DataQueries.BirthRegistrationCountReportParams.RegionCode.ToString(), RegionalCode);
+            array.addSingleParameter(DataEnumerations.DataQueries.BirthRegistrationCountReportParams.Regional_code.ToString(), RegionalCode);
             array.addSingleParameter(DataEnumerations.DataQueries.BirthRegistrationCountReportParams.Registry_Code.ToString(), Registry_Code);
             array.addSingleParameter(DataEnumerations.DataQueries.BirthRegistrationCountReportParams.Batch_Month.ToString(), Batch_Month);
 
             Connector.DataConnector d = new Connector.DataConnector();
-            table = d.Retrieve(DataEnumerations.DataQueries.Queries.Birth_Rpt_Blank_Amount.ToString(), array);
+            table = d.Retrieve(DataEnumerations.DataQueries.Queries.SelectReportOnBlankAmount.ToString(), array);
             return table;
         }
 
@@ -406,14 +407,14 @@ namespace BusinessLogic
             DataEnumerations.BDParameters array = new DataEnumerations.BDParameters();
             array.addSingleParameter(DataEnumerations.DataQueries.BirthRegistrationCountReportParams.DateofRegistrationRangeFrom.ToString(), DateofRegistrationRangeFrom);
             array.addSingleParameter(DataEnumerations.DataQueries.BirthRegistrationCountReportParams.DateofRegistrationRangeTo.ToString(), DateofRegistrationRangeTo);
-            array.addSingleParameter(DataEnumerations.DataQueries.BirthRegistrationCountReportParams.DistrictCode.ToString(), DistrictCode);
-            array.addSingleParameter(DataEnumerations.DataQueries.BirthRegistrationCountReportParams.DistrictOfBirthLocation.ToString(), Town_of_Delivery_location);
+            array.addSingleParameter(DataEnumerations.DataQueries.BirthRegistrationCountReportParams.District_code.ToString(), DistrictCode);
+            array.addSingleParameter(DataEnumerations.DataQueries.BirthRegistrationCountReportParams.Town_of_Delivery_location.ToString(), Town_of_Delivery_location);
             array.addSingleParameter(DataEnumerations.DataQueries.BirthRegistrationCountReportParams.NormalRegistration.ToString(), NormalRegistration);
-            array.addSingleParameter(DataEnumerations.DataQueries.BirthRegistrationCountReportParams.RegionCode.ToString(), RegionalCode);
+            array.addSingleParameter(DataEnumerations.DataQueries.BirthRegistrationCountReportParams.Regional_code.ToString(), RegionalCode);
             array.addSingleParameter(DataEnumerations.DataQueries.BirthRegistrationCountReportParams.Registry_Code.ToString(), Registry_Code);
             array.addSingleParameter(DataEnumerations.DataQueries.BirthRegistrationCountReportParams.Batch_Month.ToString(), Batch_Month.ToString());
             Connector.DataConnector d = new Connector.DataConnector();
-            table = d.Retrieve(DataEnumerations.DataQueries.Queries.Birth_Rpt_Unrecognised_Period.ToString(), array);
+            table = d.Retrieve(DataEnumerations.DataQueries.Queries.SelectReportOfUnrecognisedPeriod.ToString(), array);
             return table;
         }
 
@@ -423,15 +424,15 @@ namespace BusinessLogic
             DataEnumerations.BDParameters array = new DataEnumerations.BDParameters();
             array.addSingleParameter(DataEnumerations.DataQueries.BirthRegistrationCountReportParams.DateofRegistrationRangeFrom.ToString(), DateofRegistrationRangeFrom);
             array.addSingleParameter(DataEnumerations.DataQueries.BirthRegistrationCountReportParams.DateofRegistrationRangeTo.ToString(), DateofRegistrationRangeTo);
-            array.addSingleParameter(DataEnumerations.DataQueries.BirthRegistrationCountReportParams.DistrictCode.ToString(), DistrictCode);
-            array.addSingleParameter(DataEnumerations.DataQueries.BirthRegistrationCountReportParams.DistrictOfBirthLocation.ToString(), Town_of_Delivery_location);
+            array.addSingleParameter(DataEnumerations.DataQueries.BirthRegistrationCountReportParams.District_code.ToString(), DistrictCode);
+            array.addSingleParameter(DataEnumerations.DataQueries.BirthRegistrationCountReportParams.Town_of_Delivery_location.ToString(), Town_of_Delivery_location);
             array.addSingleParameter(DataEnumerations.DataQueries.BirthRegistrationCountReportParams.NormalRegistration.ToString(), NormalRegistration);
-            array.addSingleParameter(DataEnumerations.DataQueries.BirthRegistrationCountReportParams.RegionCode.ToString(), RegionalCode);
+            array.addSingleParameter(DataEnumerations.DataQueries.BirthRegistrationCountReportParams.Regional_code.ToString(), RegionalCode);
             array.addSingleParameter(DataEnumerations.DataQueries.BirthRegistrationCountReportParams.Registry_Code.ToString(), Registry_Code);
             array.addSingleParameter(DataEnumerations.DataQueries.BirthRegistrationCountReportParams.Batch_Month.ToString(), Batch_Month);
 
             Connector.DataConnector d = new Connector.DataConnector();
-            table = d.Retrieve(DataEnumerations.DataQueries.Queries.Birth_Rpt_Contribution_Analysis_Amounts.ToString(), array);
+            table = d.Retrieve(DataEnumerations.DataQueries.Queries.SelectContributionAnalysisByAmounts.ToString(), array);
             return table;
         }
 
@@ -441,15 +442,15 @@ namespace BusinessLogic
             DataEnumerations.BDParameters array = new DataEnumerations.BDParameters();
             array.addSingleParameter(DataEnumerations.DataQueries.BirthRegistrationCountReportParams.DateofRegistrationRangeFrom.ToString(), DateofRegistrationRangeFrom);
             array.addSingleParameter(DataEnumerations.DataQueries.BirthRegistrationCountReportParams.DateofRegistrationRangeTo.ToString(), DateofRegistrationRangeTo);
-            array.addSingleParameter(DataEnumerations.DataQueries.BirthRegistrationCountReportParams.DistrictCode.ToString(), DistrictCode);
-            array.addSingleParameter(DataEnumerations.DataQueries.BirthRegistrationCountReportParams.DistrictOfBirthLocation.ToString(), Town_of_Delivery_location);
+            array.addSingleParameter(DataEnumerations.DataQueries.BirthRegistrationCountReportParams.District_code.ToString(), DistrictCode);
+            array.addSingleParameter(DataEnumerations.DataQueries.BirthRegistrationCountReportParams.Town_of_Delivery_location.ToString(), Town_of_Delivery_location);
             array.addSingleParameter(DataEnumerations.DataQueries.BirthRegistrationCountReportParams.NormalRegistration.ToString(), NormalRegistration);
-            array.addSingleParameter(DataEnumerations.DataQueries.BirthRegistrationCountReportParams.RegionCode.ToString(), RegionalCode);
+            array.addSingleParameter(DataEnumerations.DataQueries.BirthRegistrationCountReportParams.Regional_code.ToString(), RegionalCode);
             array.addSingleParameter(DataEnumerations.DataQueries.BirthRegistrationCountReportParams.Registry_Code.ToString(), Registry_Code);
             array.addSingleParameter(DataEnumerations.DataQueries.BirthRegistrationCountReportParams.Batch_Month.ToString(), Batch_Month);
 
             Connector.DataConnector d = new Connector.DataConnector();
-            table = d.Retrieve(DataEnumerations.DataQueries.Queries.Birth_Rpt_Contribution_Analysis_No.ToString(), array);
+            table = d.Retrieve(DataEnumerations.DataQueries.Queries.SelectContributionAnalysisByNumberOfContributions.ToString(), array);
             return table;
         }
 
@@ -459,15 +460,15 @@ namespace BusinessLogic
             DataEnumerations.BDParameters array = new DataEnumerations.BDParameters();
             array.addSingleParameter(DataEnumerations.DataQueries.BirthRegistrationCountReportParams.DateofRegistrationRangeFrom.ToString(), DateofRegistrationRangeFrom);
             array.addSingleParameter(DataEnumerations.DataQueries.BirthRegistrationCountReportParams.DateofRegistrationRangeTo.ToString(), DateofRegistrationRangeTo);
-            array.addSingleParameter(DataEnumerations.DataQueries.BirthRegistrationCountReportParams.DistrictCode.ToString(), DistrictCode);
-            array.addSingleParameter(DataEnumerations.DataQueries.BirthRegistrationCountReportParams.DistrictOfBirthLocation.ToString(), Town_of_Delivery_location);
+            array.addSingleParameter(DataEnumerations.DataQueries.BirthRegistrationCountReportParams.District_code.ToString(), DistrictCode);
+            array.addSingleParameter(DataEnumerations.DataQueries.BirthRegistrationCountReportParams.Town_of_Delivery_location.ToString(), Town_of_Delivery_location);
             array.addSingleParameter(DataEnumerations.DataQueries.BirthRegistrationCountReportParams.NormalRegistration.ToString(), NormalRegistration);
-            array.addSingleParameter(DataEnumerations.DataQueries.BirthRegistrationCountReportParams.RegionCode.ToString(), RegionalCode);
+            array.addSingleParameter(DataEnumerations.DataQueries.BirthRegistrationCountReportParams.Regional_code.ToString(), RegionalCode);
             array.addSingleParameter(DataEnumerations.DataQueries.BirthRegistrationCountReportParams.Registry_Code.ToString(), Registry_Code);
             array.addSingleParameter(DataEnumerations.DataQueries.BirthRegistrationCountReportParams.Batch_Month.ToString(), Batch_Month);
 
             Connector.DataConnector d = new Connector.DataConnector();
-            table = d.Retrieve(DataEnumerations.DataQueries.Queries.V_BirthRptUnrecognisedOptionCode.ToString(), array);
+            table = d.Retrieve(DataEnumerations.DataQueries.Queries.SelectReportUnrecognisedOptionCode.ToString(), array);
             return table;
         }
 
@@ -477,15 +478,15 @@ namespace BusinessLogic
             DataEnumerations.BDParameters array = new DataEnumerations.BDParameters();
             array.addSingleParameter(DataEnumerations.DataQueries.BirthRegistrationCountReportParams.DateofRegistrationRangeFrom.ToString(), DateofRegistrationRangeFrom);
             array.addSingleParameter(DataEnumerations.DataQueries.BirthRegistrationCountReportParams.DateofRegistrationRangeTo.ToString(), DateofRegistrationRangeTo);
-            array.addSingleParameter(DataEnumerations.DataQueries.BirthRegistrationCountReportParams.DistrictCode.ToString(), DistrictCode);
-            array.addSingleParameter(DataEnumerations.DataQueries.BirthRegistrationCountReportParams.DistrictOfBirthLocation.ToString(), Town_of_Delivery_location);
+            array.addSingleParameter(DataEnumerations.DataQueries.BirthRegistrationCountReportParams.District_code.ToString(), DistrictCode);
+            array.addSingleParameter(DataEnumerations.DataQueries.BirthRegistrationCountReportParams.Town_of_Delivery_location.ToString(), Town_of_Delivery_location);
             array.addSingleParameter(DataEnumerations.DataQueries.BirthRegistrationCountReportParams.NormalRegistration.ToString(), NormalRegistration);
-            array.addSingleParameter(DataEnumerations.DataQueries.BirthRegistrationCountReportParams.RegionCode.ToString(), RegionalCode);
+            array.addSingleParameter(DataEnumerations.DataQueries.BirthRegistrationCountReportParams.Regional_code.ToString(), RegionalCode);
             array.addSingleParameter(DataEnumerations.DataQueries.BirthRegistrationCountReportParams.Registry_Code.ToString(), Registry_Code);
             array.addSingleParameter(DataEnumerations.DataQueries.BirthRegistrationCountReportParams.Batch_Month.ToString(), Batch_Month);
 
             Connector.DataConnector d = new Connector.DataConnector();
-            table = d.Retrieve(DataEnumerations.DataQueries.Queries.Birth_Rpt_Contri_Area_Branches.ToString(), array);
+            table = d.Retrieve(DataEnumerations.DataQueries.Queries.SelectReportOfContributionsByAreaBySSNITBranches.ToString(), array);
             return table;
         }
 
@@ -495,15 +496,15 @@ namespace BusinessLogic
             DataEnumerations.BDParameters array = new DataEnumerations.BDParameters();
             array.addSingleParameter(DataEnumerations.DataQueries.BirthRegistrationCountReportParams.DateofRegistrationRangeFrom.ToString(), DateofRegistrationRangeFrom);
             array.addSingleParameter(DataEnumerations.DataQueries.BirthRegistrationCountReportParams.DateofRegistrationRangeTo.ToString(), DateofRegistrationRangeTo);
-            array.addSingleParameter(DataEnumerations.DataQueries.BirthRegistrationCountReportParams.DistrictCode.ToString(), DistrictCode);
-            array.addSingleParameter(DataEnumerations.DataQueries.BirthRegistrationCountReportParams.DistrictOfBirthLocation.ToString(), Town_of_Delivery_location);
+            array.addSingleParameter(DataEnumerations.DataQueries.BirthRegistrationCountReportParams.District_code.ToString(), DistrictCode);
+            array.addSingleParameter(DataEnumerations.DataQueries.BirthRegistrationCountReportParams.Town_of_Delivery_location.ToString(), Town_of_Delivery_location);
             array.addSingleParameter(DataEnumerations.DataQueries.BirthRegistrationCountReportParams.NormalRegistration.ToString(), NormalRegistration);
-            array.addSingleParameter(DataEnumerations.DataQueries.BirthRegistrationCountReportParams.RegionCode.ToString(), RegionalCode);
+            array.addSingleParameter(DataEnumerations.DataQueries.BirthRegistrationCountReportParams.Regional_code.ToString(), RegionalCode);
             array.addSingleParameter(DataEnumerations.DataQueries.BirthRegistrationCountReportParams.Registry_Code.ToString(), Registry_Code);
             array.addSingleParameter(DataEnumerations.DataQueries.BirthRegistrationCountReportParams.Batch_Month.ToString(), Batch_Month);
 
             Connector.DataConnector d = new Connector.DataConnector();
-            table = d.Retrieve(DataEnumerations.DataQueries.Queries.Birth_Rpt_Contri_Date_Received.ToString(), array);
+            table = d.Retrieve(DataEnumerations.DataQueries.Queries.SelectReportOfContributionsByDateReceived.ToString(), array);
             return table;
         }
 
@@ -513,15 +514,15 @@ namespace BusinessLogic
             DataEnumerations.BDParameters array = new DataEnumerations.BDParameters();
             array.addSingleParameter(DataEnumerations.DataQueries.BirthRegistrationCountReportParams.DateofRegistrationRangeFrom.ToString(), DateofRegistrationRangeFrom);
             array.addSingleParameter(DataEnumerations.DataQueries.BirthRegistrationCountReportParams.DateofRegistrationRangeTo.ToString(), DateofRegistrationRangeTo);
-            array.addSingleParameter(DataEnumerations.DataQueries.BirthRegistrationCountReportParams.DistrictCode.ToString(), DistrictCode);
-            array.addSingleParameter(DataEnumerations.DataQueries.BirthRegistrationCountReportParams.DistrictOfBirthLocation.ToString(), Town_of_Delivery_location);
+            array.addSingleParameter(DataEnumerations.DataQueries.BirthRegistrationCountReportParams.District_code.ToString(), DistrictCode);
+            array.addSingleParameter(DataEnumerations.DataQueries.BirthRegistrationCountReportParams.Town_of_Delivery_location.ToString(), Town_of_Delivery_location);
             array.addSingleParameter(DataEnumerations.DataQueries.BirthRegistrationCountReportParams.NormalRegistration.ToString(), NormalRegistration);
-            array.addSingleParameter(DataEnumerations.DataQueries.BirthRegistrationCountReportParams.RegionCode.ToString(), RegionalCode);
+            array.addSingleParameter(DataEnumerations.DataQueries.BirthRegistrationCountReportParams.Regional_code.ToString(), RegionalCode);
             array.addSingleParameter(DataEnumerations.DataQueries.BirthRegistrationCountReportParams.Registry_Code.ToString(), Registry_Code);
             array.addSingleParameter(DataEnumerations.DataQueries.BirthRegistrationCountReportParams.Batch_Month.ToString(), Batch_Month);
 
             Connector.DataConnector d = new Connector.DataConnector();
-            table = d.Retrieve(DataEnumerations.DataQueries.Queries.Birth_Rpt_Blank_Adaj.ToString(), array);
+            table = d.Retrieve(DataEnumerations.DataQueries.Queries.SelectReportOfBlankEmployerNumber.ToString(), array);
             return table;
         }
 
@@ -531,10 +532,10 @@ namespace BusinessLogic
             DataEnumerations.BDParameters array = new DataEnumerations.BDParameters();
             array.addSingleParameter(DataEnumerations.DataQueries.BirthRegistrationCountReportParams.DateofRegistrationRangeFrom.ToString(), DateofRegistrationRangeFrom);
             array.addSingleParameter(DataEnumerations.DataQueries.BirthRegistrationCountReportParams.DateofRegistrationRangeTo.ToString(), DateofRegistrationRangeTo);
-            array.addSingleParameter(DataEnumerations.DataQueries.BirthRegistrationCountReportParams.DistrictCode.ToString(), DistrictCode);
-            array.addSingleParameter(DataEnumerations.DataQueries.BirthRegistrationCountReportParams.DistrictOfBirthLocation.ToString(), Town_of_Delivery_location);
+            array.addSingleParameter(DataEnumerations.DataQueries.BirthRegistrationCountReportParams.District_code.ToString(), DistrictCode);
+            array.addSingleParameter(DataEnumerations.DataQueries.BirthRegistrationCountReportParams.Town_of_Delivery_location.ToString(), Town_of_Delivery_location);
             array.addSingleParameter(DataEnumerations.DataQueries.BirthRegistrationCountReportParams.NormalRegistration.ToString(), NormalRegistration);
-            array.addSingleParameter(DataEnumerations.DataQueries.BirthRegistrationCountReportParams.RegionCode.ToString(), RegionalCode);
+            array.addSingleParameter(DataEnumerations.DataQueries.BirthRegistrationCountReportParams.Regional_code.ToString(), RegionalCode);
             array.addSingleParameter(DataEnumerations.DataQueries.BirthRegistrationCountReportParams.Registry_Code.ToString(), Registry_Code);
             array.addSingleParameter(DataEnumerations.DataQueries.BirthRegistrationCountReportParams.Batch_Month.ToString(), Batch_Month);
 
@@ -549,15 +550,15 @@ namespace BusinessLogic
             DataEnumerations.BDParameters array = new DataEnumerations.BDParameters();
             array.addSingleParameter(DataEnumerations.DataQueries.BirthRegistrationCountReportParams.DateofRegistrationRangeFrom.ToString(), DateofRegistrationRangeFrom);
             array.addSingleParameter(DataEnumerations.DataQueries.BirthRegistrationCountReportParams.DateofRegistrationRangeTo.ToString(), DateofRegistrationRangeTo);
-            array.addSingleParameter(DataEnumerations.DataQueries.BirthRegistrationCountReportParams.DistrictCode.ToString(), DistrictCode);
-            array.addSingleParameter(DataEnumerations.DataQueries.BirthRegistrationCountReportParams.DistrictOfBirthLocation.ToString(), Town_of_Delivery_location);
+            array.addSingleParameter(DataEnumerations.DataQueries.BirthRegistrationCountReportParams.District_code.ToString(), DistrictCode);
+            array.addSingleParameter(DataEnumerations.DataQueries.BirthRegistrationCountReportParams.Town_of_Delivery_location.ToString(), Town_of_Delivery_location);
             array.addSingleParameter(DataEnumerations.DataQueries.BirthRegistrationCountReportParams.NormalRegistration.ToString(), NormalRegistration);
-            array.addSingleParameter(DataEnumerations.DataQueries.BirthRegistrationCountReportParams.RegionCode.ToString(), RegionalCode);
+            array.addSingleParameter(DataEnumerations.DataQueries.BirthRegistrationCountReportParams.Regional_code.ToString(), RegionalCode);
             array.addSingleParameter(DataEnumerations.DataQueries.BirthRegistrationCountReportParams.Registry_Code.ToString(), Registry_Code);
             array.addSingleParameter(DataEnumerations.DataQueries.BirthRegistrationCountReportParams.Batch_Month.ToString(), Batch_Month);
 
             Connector.DataConnector d = new Connector.DataConnector();
-            table = d.Retrieve(DataEnumerations.DataQueries.Queries.Birth_Rpt_Blank_SocSecNo.ToString(), array);
+            table = d.Retrieve(DataEnumerations.DataQueries.Queries.SelectReportOfBlankSocialSecurityNumber.ToString(), array);
             return table;
         }
 
@@ -569,15 +570,15 @@ namespace BusinessLogic
             DataEnumerations.BDParameters array = new DataEnumerations.BDParameters();
             array.addSingleParameter(DataEnumerations.DataQueries.BirthRegistrationCountReportParams.DateofRegistrationRangeFrom.ToString(), DateofRegistrationRangeFrom);
             array.addSingleParameter(DataEnumerations.DataQueries.BirthRegistrationCountReportParams.DateofRegistrationRangeTo.ToString(), DateofRegistrationRangeTo);
-            array.addSingleParameter(DataEnumerations.DataQueries.BirthRegistrationCountReportParams.DistrictCode.ToString(), DistrictCode);
-            array.addSingleParameter(DataEnumerations.DataQueries.BirthRegistrationCountReportParams.DistrictOfBirthLocation.ToString(), Town_of_Delivery_location);
+            array.addSingleParameter(DataEnumerations.DataQueries.BirthRegistrationCountReportParams.District_code.ToString(), DistrictCode);
+            array.addSingleParameter(DataEnumerations.DataQueries.BirthRegistrationCountReportParams.Town_of_Delivery_location.ToString(), Town_of_Delivery_location);
             array.addSingleParameter(DataEnumerations.DataQueries.BirthRegistrationCountReportParams.NormalRegistration.ToString(), NormalRegistration);
-            array.addSingleParameter(DataEnumerations.DataQueries.BirthRegistrationCountReportParams.RegionCode.ToString(), RegionalCode);
+            array.addSingleParameter(DataEnumerations.DataQueries.BirthRegistrationCountReportParams.Regional_code.ToString(), RegionalCode);
             array.addSingleParameter(DataEnumerations.DataQueries.BirthRegistrationCountReportParams.Registry_Code.ToString(), Registry_Code);
             array.addSingleParameter(DataEnumerations.DataQueries.BirthRegistrationCountReportParams.Batch_Month.ToString(), Batch_Month);
 
             Connector.DataConnector d = new Connector.DataConnector();
-            table = d.Retrieve(DataEnumerations.DataQueries.Queries.Birth_Rpt_Blank_LOC.ToString(), array);
+            table = d.Retrieve(DataEnumerations.DataQueries.Queries.SelectReportOfBlankLOCCode.ToString(), array);
             return table;
         }
 
@@ -587,15 +588,15 @@ namespace BusinessLogic
             DataEnumerations.BDParameters array = new DataEnumerations.BDParameters();
             array.addSingleParameter(DataEnumerations.DataQueries.BirthRegistrationCountReportParams.DateofRegistrationRangeFrom.ToString(), DateofRegistrationRangeFrom);
             array.addSingleParameter(DataEnumerations.DataQueries.BirthRegistrationCountReportParams.DateofRegistrationRangeTo.ToString(), DateofRegistrationRangeTo);
-            array.addSingleParameter(DataEnumerations.DataQueries.BirthRegistrationCountReportParams.DistrictCode.ToString(), DistrictCode);
-            array.addSingleParameter(DataEnumerations.DataQueries.BirthRegistrationCountReportParams.DistrictOfBirthLocation.ToString(), Town_of_Delivery_location);
+            array.addSingleParameter(DataEnumerations.DataQueries.BirthRegistrationCountReportParams.District_code.ToString(), DistrictCode);
+            array.addSingleParameter(DataEnumerations.DataQueries.BirthRegistrationCountReportParams.Town_of_Delivery_location.ToString(), Town_of_Delivery_location);
             array.addSingleParameter(DataEnumerations.DataQueries.BirthRegistrationCountReportParams.NormalRegistration.ToString(), NormalRegistration);
-            array.addSingleParameter(DataEnumerations.DataQueries.BirthRegistrationCountReportParams.RegionCode.ToString(), RegionalCode);
+            array.addSingleParameter(DataEnumerations.DataQueries.BirthRegistrationCountReportParams.Regional_code.ToString(), RegionalCode);
             array.addSingleParameter(DataEnumerations.DataQueries.BirthRegistrationCountReportParams.Registry_Code.ToString(), Registry_Code);
             array.addSingleParameter(DataEnumerations.DataQueries.BirthRegistrationCountReportParams.Batch_Month.ToString(), Batch_Month);
 
             Connector.DataConnector d = new Connector.DataConnector();
-            table = d.Retrieve(DataEnumerations.DataQueries.Queries.Birth_Rpt_No_Employers.ToString(), array);
+            table = d.Retrieve(DataEnumerations.DataQueries.Queries.SelectReportOfNumberOfContributingEmployersByBatchMonth.ToString(), array);
             return table;
         }
 
@@ -605,15 +606,15 @@ namespace BusinessLogic
             DataEnumerations.BDParameters array = new DataEnumerations.BDParameters();
             array.addSingleParameter(DataEnumerations.DataQueries.BirthRegistrationCountReportParams.DateofRegistrationRangeFrom.ToString(), DateofRegistrationRangeFrom);
             array.addSingleParameter(DataEnumerations.DataQueries.BirthRegistrationCountReportParams.DateofRegistrationRangeTo.ToString(), DateofRegistrationRangeTo);
-            array.addSingleParameter(DataEnumerations.DataQueries.BirthRegistrationCountReportParams.DistrictCode.ToString(), DistrictCode);
-            array.addSingleParameter(DataEnumerations.DataQueries.BirthRegistrationCountReportParams.DistrictOfBirthLocation.ToString(), Town_of_Delivery_location);
+            array.addSingleParameter(DataEnumerations.DataQueries.BirthRegistrationCountReportParams.District_code.ToString(), DistrictCode);
+            array.addSingleParameter(DataEnumerations.DataQueries.BirthRegistrationCountReportParams.Town_of_Delivery_location.ToString(), Town_of_Delivery_location);
             array.addSingleParameter(DataEnumerations.DataQueries.BirthRegistrationCountReportParams.NormalRegistration.ToString(), NormalRegistration);
-            array.addSingleParameter(DataEnumerations.DataQueries.BirthRegistrationCountReportParams.RegionCode.ToString(), RegionalCode);
+            array.addSingleParameter(DataEnumerations.DataQueries.BirthRegistrationCountReportParams.Regional_code.ToString(), RegionalCode);
             array.addSingleParameter(DataEnumerations.DataQueries.BirthRegistrationCountReportParams.Registry_Code.ToString(), Registry_Code);
             array.addSingleParameter(DataEnumerations.DataQueries.BirthRegistrationCountReportParams.Batch_Month.ToString(), Batch_Month);
 
             Connector.DataConnector d = new Connector.DataConnector();
-            table = d.Retrieve(DataEnumerations.DataQueries.Queries.V_Birth_Rpt_Option_Code_F.ToString(), array);
+            table = d.Retrieve(DataEnumerations.DataQueries.Queries.SelectReportOptionCode_F.ToString(), array);
             return table;
         }
 
@@ -623,15 +624,15 @@ namespace BusinessLogic
             DataEnumerations.BDParameters array = new DataEnumerations.BDParameters();
             array.addSingleParameter(DataEnumerations.DataQueries.BirthRegistrationCountReportParams.DateofRegistrationRangeFrom.ToString(), DateofRegistrationRangeFrom);
             array.addSingleParameter(DataEnumerations.DataQueries.BirthRegistrationCountReportParams.DateofRegistrationRangeTo.ToString(), DateofRegistrationRangeTo);
-            array.addSingleParameter(DataEnumerations.DataQueries.BirthRegistrationCountReportParams.DistrictCode.ToString(), DistrictCode);
-            array.addSingleParameter(DataEnumerations.DataQueries.BirthRegistrationCountReportParams.DistrictOfBirthLocation.ToString(), Town_of_Delivery_location);
+            array.addSingleParameter(DataEnumerations.DataQueries.BirthRegistrationCountReportParams.District_code.ToString(), DistrictCode);
+            array.addSingleParameter(DataEnumerations.DataQueries.BirthRegistrationCountReportParams.Town_of_Delivery_location.ToString(), Town_of_Delivery_location);
             array.addSingleParameter(DataEnumerations.DataQueries.BirthRegistrationCountReportParams.NormalRegistration.ToString(), NormalRegistration);
-            array.addSingleParameter(DataEnumerations.DataQueries.BirthRegistrationCountReportParams.RegionCode.ToString(), RegionalCode);
+            array.addSingleParameter(DataEnumerations.DataQueries.BirthRegistrationCountReportParams.Regional_code.ToString(), RegionalCode);
             array.addSingleParameter(DataEnumerations.DataQueries.BirthRegistrationCountReportParams.Registry_Code.ToString(), Registry_Code);
             array.addSingleParameter(DataEnumerations.DataQueries.BirthRegistrationCountReportParams.Batch_Month.ToString(), Batch_Month);
 
             Connector.DataConnector d = new Connector.DataConnector();
-            table = d.Retrieve(DataEnumerations.DataQueries.Queries.Birth_Rpt_Option_Code_E.ToString(), array);
+            table = d.Retrieve(DataEnumerations.DataQueries.Queries.SelectReportOptionCode_E.ToString(), array);
             return table;
         }
 
@@ -641,17 +642,17 @@ namespace BusinessLogic
             DataEnumerations.BDParameters array = new DataEnumerations.BDParameters();
             array.addSingleParameter(DataEnumerations.DataQueries.DynamicBirthRegistrationCountReportParams.DateofRegistrationRangeFrom.ToString(), DateofRegistrationRangeFrom);
             array.addSingleParameter(DataEnumerations.DataQueries.DynamicBirthRegistrationCountReportParams.DateofRegistrationRangeTo.ToString(), DateofRegistrationRangeTo);
-            array.addSingleParameter(DataEnumerations.DataQueries.DynamicBirthRegistrationCountReportParams.DistrictCode.ToString(), DistrictCode);
-            array.addSingleParameter(DataEnumerations.DataQueries.DynamicBirthRegistrationCountReportParams.DistrictOfBirthLocation.ToString(), Town_of_Delivery_location);
+            array.addSingleParameter(DataEnumerations.DataQueries.DynamicBirthRegistrationCountReportParams.District_code.ToString(), DistrictCode);
+            array.addSingleParameter(DataEnumerations.DataQueries.DynamicBirthRegistrationCountReportParams.Town_of_Delivery_location.ToString(), Town_of_Delivery_location);
             array.addSingleParameter(DataEnumerations.DataQueries.DynamicBirthRegistrationCountReportParams.NormalRegistration.ToString(), NormalRegistration);
-            array.addSingleParameter(DataEnumerations.DataQueries.DynamicBirthRegistrationCountReportParams.RegionCode.ToString(), RegionalCode);
+            array.addSingleParameter(DataEnumerations.DataQueries.DynamicBirthRegistrationCountReportParams.Regional_code.ToString(), RegionalCode);
             array.addSingleParameter(DataEnumerations.DataQueries.DynamicBirthRegistrationCountReportParams.Registry_Code.ToString(), Registry_Code);
             array.addSingleParameter(DataEnumerations.DataQueries.DynamicBirthRegistrationCountReportParams.Sex.ToString(), Sex.ToString());
             array.addSingleParameter(DataEnumerations.DataQueries.DynamicBirthRegistrationCountReportParams.AgeRangeFrom.ToString(), AgeRangeFrom);
             array.addSingleParameter(DataEnumerations.DataQueries.DynamicBirthRegistrationCountReportParams.AgeRangeTo.ToString(), AgeRangeTo);
 
             Connector.DataConnector d = new Connector.DataConnector();
-            table = d.Retrieve(DataEnumerations.DataQueries.Queries.DynamicBirthRegistrationCountReport.ToString(), array);
+            table = d.Retrieve(DataEnumerations.DataQueries.Queries.SelectDynamicBirthRegistrationCountReport.ToString(), array);
             return table;
         }
     }

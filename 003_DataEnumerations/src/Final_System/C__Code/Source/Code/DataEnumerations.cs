@@ -96,7 +96,9 @@ namespace DataEnumerations
             SelectReportOptionCode_F,
             SelectReportOptionCode_E,
             SelectReportOfUnrecognisedPeriod,
-            SelectReportOfContributionsByAreaBySSNITBranches
+            SelectReportOfContributionsByAreaBySSNITBranches,
+            BirthRecord,
+            Birth_Rpt_Blank_Period
         }
         public enum ChurchParams
         {
@@ -252,7 +254,8 @@ namespace DataEnumerations
             Remark,
             Deleted,
             UseWildCards,
-            O_UserGroup_ID
+            O_UserGroup_ID,
+            Principal
 
         }
         public enum UserParams
@@ -267,7 +270,13 @@ namespace DataEnumerations
             password,
             Entry_User,
             Active,
-            Deleted
+            Deleted,
+            EntryTime,
+            Mail,
+            Preferences,
+            Type,
+            description,
+            privileges
 
         }
         public enum RelationshipParams
@@ -294,7 +303,9 @@ namespace DataEnumerations
             District_Name,
             Regional_code,
             Deleted,
-            UseWildCards
+            UseWildCards,
+            ChildCare_ID,
+            Remark
         }
         public enum DoctorDetailsParams
         {
@@ -367,7 +378,23 @@ namespace DataEnumerations
             Entry_Date,
             Entry_User,
             Deleted,
-            UseWildCards
+            UseWildCards,
+            DateCreated,
+            DateUpdated,
+            ID3,
+            Receive,
+            Send,
+            currentdepartment,
+            currentowner_userid,
+            currentregistry_regid,
+            fileitem,
+            filenumber,
+            id,
+            posteddate,
+            registry_regid,
+            remarks,
+            status,
+            statusdate
         }
         public enum FileParams_Store
         {
@@ -403,7 +430,13 @@ namespace DataEnumerations
             Deleted,
             UseWildCards,
             DateFrom,
-            DateTo
+            DateTo,
+            parDelete,
+            parGroup,
+            parID,
+            parKey,
+            parValue,
+            parVersion
         }
         public enum CoronerParams
         {
@@ -411,7 +444,9 @@ namespace DataEnumerations
             Coroner_Name,
             Coroner_Court_Address,
             Deleted,
-            UseWildCards
+            UseWildCards,
+            parDelete,
+            parID
 
         }
         public enum RegistrarParams
@@ -461,7 +496,9 @@ namespace DataEnumerations
             NID,
             Entry_User,
             Deleted,
-            UseWildCards
+            UseWildCards,
+            ID,
+            IsDeleted
         }
         public enum BirthRegistrationCountParams
         {
@@ -474,7 +511,8 @@ namespace DataEnumerations
             NormalRegistration,
             Town_of_Delivery_location,
             District_code,
-            Regional_code
+            Regional_code,
+            DistrictOfDeliveryLocation
 
         }
         public enum DeathRegistrationCountParams
@@ -488,7 +526,8 @@ namespace DataEnumerations
             NormalRegistration,
             Town_of_Death_location,
             District_code,
-            Regional_code
+            Regional_code,
+            district_of_death_location
 
         }
         public enum BirthRegistrationRecordsParams
@@ -503,7 +542,8 @@ namespace DataEnumerations
             NormalRegistration,
             Town_of_Delivery_location,
             District_code,
-            Regional_code
+            Regional_code,
+            DistrictOfDeliveryLocation
 
         }
         public enum DeathRegistrationRecordsParams
@@ -518,7 +558,8 @@ namespace DataEnumerations
             NormalRegistration,
             Town_of_Death_location,
             District_code,
-            Regional_code
+            Regional_code,
+            district_of_death_location
 
         }
         public enum BirthRegistrationCountReportParams
@@ -541,7 +582,8 @@ namespace DataEnumerations
             NormalRegistration,
             Town_of_Death_location,
             District_code,
-            Regional_code
+            Regional_code,
+            district_of_death_location
         }
         public enum DeathRegistrationCountReport_1To4Params
         {
@@ -551,7 +593,8 @@ namespace DataEnumerations
             NormalRegistration,
             Town_of_Death_location,
             District_code,
-            Regional_code
+            Regional_code,
+            district_of_death_location
         }
         public enum DeathRegistrationCountReport_bParams
         {
@@ -561,7 +604,8 @@ namespace DataEnumerations
             NormalRegistration,
             Town_of_Death_location,
             District_code,
-            Regional_code
+            Regional_code,
+            district_of_death_location
         }
         public enum BirthRegistrationExtendedParams
         {
@@ -642,7 +686,10 @@ namespace DataEnumerations
             Registry_Name,
             District_Code,
             Deleted,
-            UseWildCards
+            UseWildCards,
+            Registry_DateTime,
+            SubModule_ID,
+            User_ID
         }
         public enum CemetryParams
         {
@@ -718,7 +765,32 @@ namespace DataEnumerations
             F_Occupation,
             F_Nationality,
             F_Religion,
-            F_In_Gainful_Employment
+            F_In_Gainful_Employment,
+            ChildFirstName,
+            ChildLastName,
+            ChildOtherName,
+            FatherFirstName,
+            FatherLastName,
+            FatherNationality,
+            FatherOccupation,
+            FatherOtherName,
+            FatherReligion,
+            ID,
+            InformantsName,
+            InformantsRelationship,
+            LocationDistrict,
+            LocationName,
+            LocationRegion,
+            LocationStreetName,
+            LocationTown,
+            LocatonHouseNo,
+            MotherFirstName,
+            MotherMaidenName,
+            MotherNationality,
+            MotherOtherName,
+            NameOfRegistrar,
+            RegistrationDate,
+            Registry_RegID
 
         }
         public enum BirthRegistration_HistoryParams
@@ -848,7 +920,60 @@ namespace DataEnumerations
             F_Nationality,
             F_Religion,
             F_In_Gainful_Employment,
-            O_BirthRegistration_ID
+            O_BirthRegistration_ID,
+            ChildsLastName,
+            Delete_Old_Record,
+            District_Of_Residence_Father,
+            District_Of_Residence_Mother,
+            FatherLastName,
+            FatherOtherName,
+            FatherOtherNames3,
+            FatherOtherNames4,
+            Father_Lastname,
+            Father_OtherNames3,
+            Father_OtherNames4,
+            Father_Othername,
+            ID,
+            MotherExtraOtherName,
+            Mother_ExtraLastname,
+            Mother_ExtraLocation,
+            Mother_ExtraOthernames,
+            Mother_LastNameExtra,
+            Mother_MaidenLastname,
+            Mother_MaidenOthername,
+            Mother_Middlename,
+            Mother_OtherNames3,
+            Mother_OtherNames4,
+            MothersExtraLastName,
+            MothersMaidenLastName,
+            MothersMaidenOtherName,
+            MothersMiddleName,
+            MothersOtherNames3,
+            MothersOtherNames4,
+            Normal_Normal_District_Code,
+            Normal_Town_Code,
+            NumberSeries,
+            NumberYear,
+            Numeric_Sequential_Code,
+            O_Birth_Registration_Data,
+            O_Birth_Registration_Site,
+            O_Default_Registration_Category,
+            O_Default_Registration_Delay_Code,
+            O_LOC_Code,
+            PlaceOfBirthLinkID,
+            PlaceOfDeliveryOtherName,
+            Place_of_Delivery_Link,
+            Place_of_Deliveryother,
+            Residential_Region_Father,
+            Residential_Region_Mother,
+            Sex,
+            Social_Security_Number,
+            Token_of_District_of_Delivery,
+            Town_Of_Registration,
+            o_Data_Loss_Code,
+            o_Default_Option_Code,
+            o_Normal_Registration,
+            o_Registration_Time
 
 
         }
@@ -883,7 +1008,8 @@ namespace DataEnumerations
             Margin,
             NID,
             Entry_User,
-            Deleted
+            Deleted,
+            KeyBeingQueried
         }
         public enum DeathBusinessLogicParams
         {
@@ -951,7 +1077,59 @@ namespace DataEnumerations
             Entry_number,
             Houseno_of_Death_location,
             Street_of_Death_location,
-            CauseofDeath
+            CauseofDeath,
+            Age_At_Death,
+            Age_At_Death_Interval,
+            Birthdate,
+            CauseofDeath_1,
+            CauseofDeath_2,
+            CauseofDeath_3,
+            CauseofDeath_Icd10_1,
+            CauseofDeath_Icd10_2,
+            CauseofDeath_Icd1_3,
+            Cutoff_Date,
+            Date_Registered,
+            Education_Attainment,
+            Entry_Date,
+            Health_Facility_Code,
+            Health_Facility_Type,
+            Identification_Number,
+            Maternal_Death_Sequence,
+            Modified_Date,
+            Mother_Age,
+            Mother_Birthdate,
+            Mother_Education_Attainment,
+            Mother_First_Name,
+            Mother_ID,
+            Mother_IsDead,
+            Mother_Last_Name,
+            Mother_Middle_Name,
+            Mother_ProofICD,
+            Mother_Residence_Cat,
+            Mother_Residence_District,
+            Mother_Residence_Region,
+            Mother_Residence_Town,
+            Mothers_Marital_Status,
+            PIN,
+            Persschema_Code,
+            Place_of_Death_Notes,
+            Reference_Number,
+            Registered_By,
+            Registrar_Username,
+            Religion,
+            Remarks,
+            Reported_By,
+            Reported_By_Address,
+            Reporter_Phone,
+            Residence_Cat,
+            Residence_Shehia,
+            Residence_Town,
+            Sex,
+            Shehia_Code,
+            Tagged_For_Delete,
+            Tagged_For_Update,
+            Undelying_Cause_Of_Death,
+            Underlying_Cause_Of_Death_Icd10
 
         }
         public enum DeathBusinessLogicRetrieveParams
@@ -999,7 +1177,8 @@ namespace DataEnumerations
             Deleted,
             NID,
             UseWildcards,
-            AgeUnits
+            AgeUnits,
+            Identification_Number
 
         }
         public enum DeathRegistrationExtendedParams
@@ -1473,7 +1652,8 @@ namespace DataEnumerations
         {
             Group_UserRights_ID,
             UserRights_ID,
-            Group_ID
+            Group_ID,
+            Module_ID
         }
         public enum Group_UserRightsDeleteParams
         {

@@ -1,7 +1,7 @@
 using System;
 using DataEnumerations;
-using DataEnumerations.CommonInterfaces;
-using DataEnumerations.DataQueries;
+using static DataEnumerations.CommonInterfaces;
+using static DataEnumerations.DataQueries;
 using Connector;
 using System.Data;
 
@@ -41,10 +41,10 @@ namespace District
         {
             DataTable aDataTable = new DataTable();
 
-            aDataTable.Columns.Add((DistrictParams.TaggedStatus).ToString(), typeof(object));
+            aDataTable.Columns.Add((DistrictParams.Deleted).ToString(), typeof(object));
             aDataTable.Columns.Add((DistrictParams.Remark).ToString(), typeof(object));
             aDataTable.Columns.Add((DistrictParams.District_ID).ToString(), typeof(object));
-            aDataTable.Columns.Add((DistrictParams.Name).ToString(), typeof(object));
+            aDataTable.Columns.Add((DistrictParams.District_Name).ToString(), typeof(object));
             aDataTable.Columns.Add((DistrictParams.ChildCare_ID).ToString(), typeof(object));
 
 
@@ -57,10 +57,10 @@ namespace District
             try
             {
                 localSaveTable.Columns.Clear();
-                localSaveTable.Columns.Add((DistrictParams.TaggedStatus).ToString(), typeof(object));
+                localSaveTable.Columns.Add((DistrictParams.Deleted).ToString(), typeof(object));
                 localSaveTable.Columns.Add((DistrictParams.Remark).ToString(), typeof(object));
                 localSaveTable.Columns.Add((DistrictParams.District_ID).ToString(), typeof(object));
-                localSaveTable.Columns.Add((DistrictParams.Name).ToString(), typeof(object));
+                localSaveTable.Columns.Add((DistrictParams.District_Name).ToString(), typeof(object));
                 localSaveTable.Columns.Add((DistrictParams.ChildCare_ID).ToString(), typeof(object));
 
             }
@@ -77,10 +77,10 @@ namespace District
             try
             {
                 localUpdateTable.Columns.Clear();
-                localUpdateTable.Columns.Add((DistrictParams.TaggedStatus).ToString(), typeof(object));
+                localUpdateTable.Columns.Add((DistrictParams.Deleted).ToString(), typeof(object));
                 localUpdateTable.Columns.Add((DistrictParams.Remark).ToString(), typeof(object));
                 localUpdateTable.Columns.Add((DistrictParams.District_ID).ToString(), typeof(object));
-                localUpdateTable.Columns.Add((DistrictParams.Name).ToString(), typeof(object));
+                localUpdateTable.Columns.Add((DistrictParams.District_Name).ToString(), typeof(object));
                 localUpdateTable.Columns.Add((DistrictParams.ChildCare_ID).ToString(), typeof(object));
 
             }
@@ -132,7 +132,7 @@ namespace District
         {
             BDParameters thePList = new BDParameters();
             thePList.AddParameter(DistrictParams.District_ID, key);
-            DataTable ThePList = this.retrieve(Queries.SELECTCustomer, thePList);
+            DataTable ThePList = this.retrieve(Queries.SelectDistrict, thePList);
             DataRow row;
 
             if (ThePList.Rows.Count > 0)
@@ -144,7 +144,7 @@ namespace District
                 return false;
             }
             row.BeginEdit();
-            row[(DistrictParams.TaggedStatus).ToString()] = true;
+            row[(DistrictParams.Deleted).ToString()] = true;
             row.EndEdit();
 
             ThePList.AcceptChanges();

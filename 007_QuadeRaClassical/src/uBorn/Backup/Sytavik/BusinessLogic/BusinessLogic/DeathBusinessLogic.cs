@@ -3,8 +3,8 @@ using System.Data;
 using System.Collections.Generic;
 using DataEnumerations;
 using Connector;
-using DataEnumerations.DataQueries;
-using DataEnumerations.CommonInterfaces;
+using static DataEnumerations.DataQueries;
+using static DataEnumerations.CommonInterfaces;
 
 namespace BusinessLogic
 {
@@ -35,7 +35,7 @@ namespace BusinessLogic
 			int result = -1;
 
 			DataConnector myDataConnector = new DataConnector();
-			myDataConnector.Save(localDeathSaveTable,TableName.Death,ref result);
+			myDataConnector.Save(localDeathSaveTable,TableName.DeathRegistration_Temp,ref result);
  
 			return result;
 		}
@@ -62,7 +62,7 @@ namespace BusinessLogic
 			localDeathSaveTable.Columns.Add(DeathBusinessLogicParams.Mother_Last_Name.ToString(), typeof(object));
 			localDeathSaveTable.Columns.Add(DeathBusinessLogicParams.Mother_Birthdate.ToString(), typeof(object));
 			localDeathSaveTable.Columns.Add(DeathBusinessLogicParams.Mother_ID.ToString(), typeof(object));
-			localDeathSaveTable.Columns.Add(DeathBusinessLogicParams.Place_Of_Death.ToString(), typeof(object));
+			localDeathSaveTable.Columns.Add(DeathBusinessLogicParams.Place_of_Death.ToString(), typeof(object));
 			localDeathSaveTable.Columns.Add(DeathBusinessLogicParams.Identification_Number.ToString(), typeof(object));
 			localDeathSaveTable.Columns.Add(DeathBusinessLogicParams.Entry_Date.ToString(), typeof(object));
 			localDeathSaveTable.Columns.Add(DeathBusinessLogicParams.Tagged_For_Delete.ToString(), typeof(object));
@@ -84,7 +84,7 @@ namespace BusinessLogic
 			localDeathSaveTable.Columns.Add(DeathBusinessLogicParams.CauseofDeath_Icd1_3.ToString(), typeof(object));
 			localDeathSaveTable.Columns.Add(DeathBusinessLogicParams.Undelying_Cause_Of_Death.ToString(), typeof(object));
 			localDeathSaveTable.Columns.Add(DeathBusinessLogicParams.Underlying_Cause_Of_Death_Icd10.ToString(), typeof(object));
-			localDeathSaveTable.Columns.Add(DeathBusinessLogicParams.Date_Of_Death.ToString(), typeof(object));
+			localDeathSaveTable.Columns.Add(DeathBusinessLogicParams.Date_of_Death.ToString(), typeof(object));
 			localDeathSaveTable.Columns.Add(DeathBusinessLogicParams.Age_At_Death.ToString(), typeof(object));
 			localDeathSaveTable.Columns.Add(DeathBusinessLogicParams.Age_At_Death_Interval.ToString(), typeof(object));
 			localDeathSaveTable.Columns.Add(DeathBusinessLogicParams.Health_Facility_Type.ToString(), typeof(object));
@@ -118,6 +118,7 @@ namespace BusinessLogic
 			localDeathSaveTable.Columns.Add(DeathBusinessLogicParams.Residence_Shehia.ToString(), typeof(object));
 			localDeathSaveTable.Columns.Add(DeathBusinessLogicParams.Middle_Name.ToString(), typeof(object));
 			localDeathSaveTable.Columns.Add(DeathBusinessLogicParams.Remarks.ToString(), typeof(object));
+			localDeathSaveTable.Columns.Add(DeathBusinessLogicParams.O_DeathRegistration_ID.ToString(), typeof(object));
 			return true;
 
 		}
@@ -132,7 +133,7 @@ namespace BusinessLogic
 			localDeathUpdateTable.Columns.Add(DeathBusinessLogicParams.Mother_Birthdate.ToString(), typeof(object));
 			localDeathUpdateTable.Columns.Add(DeathBusinessLogicParams.Entry_Date.ToString(), typeof(object));
 			localDeathUpdateTable.Columns.Add(DeathBusinessLogicParams.Mother_ID.ToString(), typeof(object));
-			localDeathUpdateTable.Columns.Add(DeathBusinessLogicParams.Place_Of_Death.ToString(), typeof(object));
+			localDeathUpdateTable.Columns.Add(DeathBusinessLogicParams.Place_of_Death.ToString(), typeof(object));
 			localDeathUpdateTable.Columns.Add(DeathBusinessLogicParams.Identification_Number.ToString(), typeof(object));
 			localDeathUpdateTable.Columns.Add(DeathBusinessLogicParams.Tagged_For_Delete.ToString(), typeof(object));
 			localDeathUpdateTable.Columns.Add(DeathBusinessLogicParams.Reported_By.ToString(), typeof(object));
@@ -154,7 +155,7 @@ namespace BusinessLogic
 			localDeathUpdateTable.Columns.Add(DeathBusinessLogicParams.Undelying_Cause_Of_Death.ToString(), typeof(object));
 			localDeathUpdateTable.Columns.Add(DeathBusinessLogicParams.Underlying_Cause_Of_Death_Icd10.ToString(), typeof(object));
 			localDeathUpdateTable.Columns.Add(DeathBusinessLogicParams.Age_At_Death.ToString(), typeof(object));
-			localDeathUpdateTable.Columns.Add(DeathBusinessLogicParams.Date_Of_Death.ToString(), typeof(object));
+			localDeathUpdateTable.Columns.Add(DeathBusinessLogicParams.Date_of_Death.ToString(), typeof(object));
 			localDeathUpdateTable.Columns.Add(DeathBusinessLogicParams.Age_At_Death_Interval.ToString(), typeof(object));
 			localDeathUpdateTable.Columns.Add(DeathBusinessLogicParams.Health_Facility_Type.ToString(), typeof(object));
 			localDeathUpdateTable.Columns.Add(DeathBusinessLogicParams.Maternal_Death_Sequence.ToString(), typeof(object));
@@ -194,7 +195,7 @@ namespace BusinessLogic
 		{
 			BDParameters theParameterList = new BDParameters();
 			theParameterList.AddParameter(DeathBusinessLogicRetrieveParams.Identification_Number, key);
-			DataTable localDataTable = deathRetrieveRegistration(Queries.DeathForTaggedDelete,theParameterList);
+			DataTable localDataTable = deathRetrieveRegistration(Queries.SelectDeathRegistration_Temp,theParameterList);
 
 			DataRow localDataRow;
 			if (localDataTable.Rows.Count > 0) {
@@ -212,7 +213,7 @@ namespace BusinessLogic
 			theParameterList.addSingleRowTable(localDataTable);
 
 			DataConnector localDataConnector = new DataConnector();
-			localDataConnector.TaggedDelete(theParameterList, TableName.Death); 
+			localDataConnector.TaggedDelete(theParameterList, TableName.DeathRegistration_Temp); 
 
 			return true;
 		}
@@ -220,8 +221,8 @@ namespace BusinessLogic
 		{
 			DataConnector theDataObject = new DataConnector();
 			BDParameters theParamterList = new BDParameters();
-			theParamterList.addSingleParameter(DistrictParams.District_Code.ToString(), key);
-			theDataObject.PhysicalDelete(theParamterList, TableName.Death);
+			theParamterList.addSingleParameter(DeathBusinessLogicParams.Identification_Number.ToString(), key);
+			theDataObject.PhysicalDelete(theParamterList, TableName.DeathRegistration_Temp);
 			return true;
 
 		}
@@ -239,7 +240,7 @@ namespace BusinessLogic
 				}
 			localDeathUpdateTable.Rows.Add(mydatarow);
 			DataConnector myDataConnector = new DataConnector();
-			myDataConnector.Update(localDeathUpdateTable, TableName.Death);
+			myDataConnector.Update(localDeathUpdateTable, TableName.DeathRegistration_Temp);
 			return true;
 		}
 		public bool deathValidate(DataTable table)
@@ -255,7 +256,7 @@ namespace BusinessLogic
 			DataConnector dc = new DataConnector();
 			BDParameters parlist = new BDParameters();
 			parlist.addSingleParameter(DeathBusinessLogicParams.Identification_Number.ToString(), key);
-			bool resu = dc.Control(parlist, ControlQueries.Promote);
+			bool resu = dc.Control(parlist, ControlQueries.Copy_DeathRegistration_To_Permanent);
 			return resu;
 		}
 		public int DeathRegistrationCount(Sex Sex, string PlaceOfDeath, AgeRange_Type AgeRangeType,
@@ -266,32 +267,32 @@ namespace BusinessLogic
 			int result = -1;
 			DataTable localTable = new DataTable();
 			BDParameters localBDParameterList = new BDParameters();
-			if (Sex == Sex.AllSex)
+			if (Sex == Sex.BothSexes)
 			{
-				localBDParameterList.addSingleParameter(DeathRegistrationCountParams.sex.ToString(), DBNull.Value);
+				localBDParameterList.addSingleParameter(DeathRegistrationCountParams.Sex.ToString(), DBNull.Value);
 			}
 			else
 			{
-				localBDParameterList.addSingleParameter(DeathRegistrationCountParams.sex.ToString(), Sex.ToString());	
+				localBDParameterList.addSingleParameter(DeathRegistrationCountParams.Sex.ToString(), Sex.ToString());	
 			}
 			if(PlaceOfDeath == "")
 			{
-				localBDParameterList.addSingleParameter(DeathRegistrationCountParams.place_of_death.ToString(), DBNull.Value);	
+				localBDParameterList.addSingleParameter(DeathRegistrationCountParams.Place_of_Death.ToString(), DBNull.Value);	
 			}
 			else
 			{
-				localBDParameterList.addSingleParameter(DeathRegistrationCountParams.place_of_death.ToString(), PlaceOfDeath.ToString());	
+				localBDParameterList.addSingleParameter(DeathRegistrationCountParams.Place_of_Death.ToString(), PlaceOfDeath.ToString());	
 			}
-			localBDParameterList.addSingleParameter(DeathRegistrationCountParams.age_range_type.ToString(), AgeRangeType.ToString());
-			localBDParameterList.addSingleParameter(DeathRegistrationCountParams.age_range_from.ToString(), AgeRangeFrom);
-			localBDParameterList.addSingleParameter(DeathRegistrationCountParams.age_range_to.ToString(), AgeRangeTo);
-			localBDParameterList.addSingleParameter(DeathRegistrationCountParams.district_code.ToString(), DistrictCode);
+			localBDParameterList.addSingleParameter(DeathRegistrationCountParams.AgeRange_Type.ToString(), AgeRangeType.ToString());
+			localBDParameterList.addSingleParameter(DeathRegistrationCountParams.AgeRangeFrom.ToString(), AgeRangeFrom);
+			localBDParameterList.addSingleParameter(DeathRegistrationCountParams.AgeRangeTo.ToString(), AgeRangeTo);
+			localBDParameterList.addSingleParameter(DeathRegistrationCountParams.District_code.ToString(), DistrictCode);
 			localBDParameterList.addSingleParameter(DeathRegistrationCountParams.district_of_death_location.ToString(), District_of_Death_location);
-			localBDParameterList.addSingleParameter(DeathRegistrationCountParams.normal_registration.ToString(), NormalRegistration);
-			localBDParameterList.addSingleParameter(DeathRegistrationCountParams.regional_code.ToString(), RegionalCode);
-			localBDParameterList.addSingleParameter(DeathRegistrationCountParams.registry_code.ToString(), Registry_Code);
+			localBDParameterList.addSingleParameter(DeathRegistrationCountParams.NormalRegistration.ToString(), NormalRegistration);
+			localBDParameterList.addSingleParameter(DeathRegistrationCountParams.Regional_code.ToString(), RegionalCode);
+			localBDParameterList.addSingleParameter(DeathRegistrationCountParams.Registry_Code.ToString(), Registry_Code);
 			DataConnector mydataConnector = new DataConnector();
-			localTable = mydataConnector.Retrieve(Queries.DeathRegistrationCount.ToString(), localBDParameterList);
+			localTable = mydataConnector.Retrieve(Queries.SelectDeathRegistrationCount.ToString(), localBDParameterList);
 			if (localTable.Rows.Count > 0)
 			{
 				DataRow localrow = localTable.Rows[0];
@@ -310,40 +311,40 @@ namespace BusinessLogic
 		{
 			DataTable localTable = new DataTable();
 			BDParameters localBDParameterList = new BDParameters();
-			if (Sex == Sex.AllSex)
+			if (Sex == Sex.BothSexes)
 			{
-				localBDParameterList.addSingleParameter(DeathRegistrationRecordsParams.sex.ToString(), DBNull.Value);
+				localBDParameterList.addSingleParameter(DeathRegistrationRecordsParams.Sex.ToString(), DBNull.Value);
 			}
 			else
 			{
-				localBDParameterList.addSingleParameter(DeathRegistrationRecordsParams.sex.ToString(), Sex.ToString());	
+				localBDParameterList.addSingleParameter(DeathRegistrationRecordsParams.Sex.ToString(), Sex.ToString());	
 			}
 			if(PlaceOfDeath == "")
 			{
-				localBDParameterList.addSingleParameter(DeathRegistrationRecordsParams.place_of_death.ToString(), DBNull.Value);	
+				localBDParameterList.addSingleParameter(DeathRegistrationRecordsParams.Place_of_Death.ToString(), DBNull.Value);	
 			}
 			else
 			{
-				localBDParameterList.addSingleParameter(DeathRegistrationRecordsParams.place_of_death.ToString(), PlaceOfDeath.ToString());	
+				localBDParameterList.addSingleParameter(DeathRegistrationRecordsParams.Place_of_Death.ToString(), PlaceOfDeath.ToString());	
 			}
-			localBDParameterList.addSingleParameter(DeathRegistrationRecordsParams.age_range_from.ToString(), AgeRangeFrom);
-			localBDParameterList.addSingleParameter(DeathRegistrationRecordsParams.age_range_to.ToString(), AgeRangeTo);
-			localBDParameterList.addSingleParameter(DeathRegistrationRecordsParams.date_of_registration_range_from.ToString(), DateofRegistrationRangeFrom);
-			localBDParameterList.addSingleParameter(DeathRegistrationRecordsParams.date_of_registration_range_to.ToString(), DateofRegistrationRangeTo);
-			localBDParameterList.addSingleParameter(DeathRegistrationRecordsParams.registry_location.ToString(), Registry_Code);
+			localBDParameterList.addSingleParameter(DeathRegistrationRecordsParams.AgeRangeFrom.ToString(), AgeRangeFrom);
+			localBDParameterList.addSingleParameter(DeathRegistrationRecordsParams.AgeRangeTo.ToString(), AgeRangeTo);
+			localBDParameterList.addSingleParameter(DeathRegistrationRecordsParams.DateofRegistrationRangeFrom.ToString(), DateofRegistrationRangeFrom);
+			localBDParameterList.addSingleParameter(DeathRegistrationRecordsParams.DateofRegistrationRangeTo.ToString(), DateofRegistrationRangeTo);
+			localBDParameterList.addSingleParameter(DeathRegistrationRecordsParams.Registry_Code.ToString(), Registry_Code);
 			localBDParameterList.addSingleParameter(DeathRegistrationRecordsParams.district_of_death_location.ToString(), District_of_Death_location);
-			localBDParameterList.addSingleParameter(DeathRegistrationRecordsParams.regional_code.ToString(), RegionalCode);
-			localBDParameterList.addSingleParameter(DeathRegistrationRecordsParams.district_code.ToString(), DistrictCode);
+			localBDParameterList.addSingleParameter(DeathRegistrationRecordsParams.Regional_code.ToString(), RegionalCode);
+			localBDParameterList.addSingleParameter(DeathRegistrationRecordsParams.District_code.ToString(), DistrictCode);
 			if (NormalRegistration == true)
 			{
-				localBDParameterList.addSingleParameter(DeathRegistrationRecordsParams.normal_registration.ToString(), 1);
+				localBDParameterList.addSingleParameter(DeathRegistrationRecordsParams.NormalRegistration.ToString(), 1);
 			}
 			else
 			{
-				localBDParameterList.addSingleParameter(DeathRegistrationRecordsParams.normal_registration.ToString(), 0);
+				localBDParameterList.addSingleParameter(DeathRegistrationRecordsParams.NormalRegistration.ToString(), 0);
 			}
 			DataConnector mydataConnector = new DataConnector();
-			localTable = mydataConnector.Retrieve(Queries.DeathRegistrationRecords.ToString(), localBDParameterList);
+			localTable = mydataConnector.Retrieve(Queries.SelectDeathRegistrationRecords.ToString(), localBDParameterList);
 			return localTable;
 		}
 		public DataTable DeathRegistrationCountReport_UnderOne(DateTime DateofRegistrationRangeFrom, DateTime DateofRegistrationRangeTo, string Registry_Code, bool NormalRegistration, string District_of_Death_location, string DistrictCode,string RegionalCode)
@@ -352,13 +353,13 @@ namespace BusinessLogic
 			BDParameters localBDParameterList = new BDParameters();
 			localBDParameterList.addSingleParameter(DeathRegistrationCountReport_UnderOneParams.DateofRegistrationRangeFrom.ToString(), DateofRegistrationRangeFrom);
 			localBDParameterList.addSingleParameter(DeathRegistrationCountReport_UnderOneParams.DateofRegistrationRangeTo.ToString(), DateofRegistrationRangeTo);
-			localBDParameterList.addSingleParameter(DeathRegistrationCountReport_UnderOneParams.district_code.ToString(), DistrictCode);
+			localBDParameterList.addSingleParameter(DeathRegistrationCountReport_UnderOneParams.District_code.ToString(), DistrictCode);
 			localBDParameterList.addSingleParameter(DeathRegistrationCountReport_UnderOneParams.district_of_death_location.ToString(), District_of_Death_location);
-			localBDParameterList.addSingleParameter(DeathRegistrationCountReport_UnderOneParams.normal_registration.ToString(), NormalRegistration);
-			localBDParameterList.addSingleParameter(DeathRegistrationCountReport_UnderOneParams.regional_code.ToString(), RegionalCode);
-			localBDParameterList.addSingleParameter(DeathRegistrationCountReport_UnderOneParams.registry_code.ToString(), Registry_Code);
+			localBDParameterList.addSingleParameter(DeathRegistrationCountReport_UnderOneParams.NormalRegistration.ToString(), NormalRegistration);
+			localBDParameterList.addSingleParameter(DeathRegistrationCountReport_UnderOneParams.Regional_code.ToString(), RegionalCode);
+			localBDParameterList.addSingleParameter(DeathRegistrationCountReport_UnderOneParams.Registry_Code.ToString(), Registry_Code);
 			DataConnector mydataConnector = new DataConnector();
-			localTable = mydataConnector.Retrieve(Queries.DeathRegistrationCountReport_UnderOne.ToString(), localBDParameterList);
+			localTable = mydataConnector.Retrieve(Queries.SelectDeathRegistrationCountReport_UnderOne.ToString(), localBDParameterList);
 			return localTable;
 		}
 		public DataTable DeathRegistrationCountReport(DateTime DateofRegistrationRangeFrom, DateTime DateofRegistrationRangeTo, string Registry_Code, bool NormalRegistration, string Town_of_Death_location, string DistrictCode,string RegionalCode)
@@ -367,13 +368,13 @@ namespace BusinessLogic
 			BDParameters localBDParameterList = new BDParameters();
 			localBDParameterList.addSingleParameter(DeathRegistrationCountReportParams.DateofRegistrationRangeFrom.ToString(), DateofRegistrationRangeFrom);
 			localBDParameterList.addSingleParameter(DeathRegistrationCountReportParams.DateofRegistrationRangeTo.ToString(), DateofRegistrationRangeTo);
-			localBDParameterList.addSingleParameter(DeathRegistrationCountReportParams.registry_code.ToString(), Registry_Code);
-			localBDParameterList.addSingleParameter(DeathRegistrationCountReportParams.district_code.ToString(), DistrictCode);
-			localBDParameterList.addSingleParameter(DeathRegistrationCountReportParams.town_of_death_location.ToString(), Town_of_Death_location);
-			localBDParameterList.addSingleParameter(DeathRegistrationCountReportParams.normal_registration.ToString(), NormalRegistration);
-			localBDParameterList.addSingleParameter(DeathRegistrationCountReportParams.regional_code.ToString(), RegionalCode);
+			localBDParameterList.addSingleParameter(DeathRegistrationCountReportParams.Registry_Code.ToString(), Registry_Code);
+			localBDParameterList.addSingleParameter(DeathRegistrationCountReportParams.District_code.ToString(), DistrictCode);
+			localBDParameterList.addSingleParameter(DeathRegistrationCountReportParams.Town_of_Death_location.ToString(), Town_of_Death_location);
+			localBDParameterList.addSingleParameter(DeathRegistrationCountReportParams.NormalRegistration.ToString(), NormalRegistration);
+			localBDParameterList.addSingleParameter(DeathRegistrationCountReportParams.Regional_code.ToString(), RegionalCode);
 			DataConnector mydataConnector = new DataConnector();
-			localTable = mydataConnector.Retrieve(Queries.rptDeathRegistrationCountReport.ToString(), localBDParameterList);
+			localTable = mydataConnector.Retrieve(Queries.SelectDeathRegistrationCountReport.ToString(), localBDParameterList);
 			return localTable;
 		}
 		public DataTable DynamicDeathRegistrationCountReport(Sex Sex, int AgeRangeFrom, int AgeRangeTo,DateTime DateofRegistrationRangeFrom, DateTime DateofRegistrationRangeTo, string Registry_Code,string Town_of_Death_location, bool NormalRegistration, string DistrictCode,string RegionalCode)
@@ -386,12 +387,12 @@ namespace BusinessLogic
 			localBDParameterList.addSingleParameter(DynamicDeathRegistrationCountReportParams.DateofRegistrationRangeTo.ToString(), DateofRegistrationRangeTo);
 			localBDParameterList.addSingleParameter(DynamicDeathRegistrationCountReportParams.Registry_Code.ToString(), Registry_Code);
 			localBDParameterList.addSingleParameter(DynamicDeathRegistrationCountReportParams.Town_of_Death_location.ToString(), Town_of_Death_location);
-			localBDParameterList.addSingleParameter(DynamicDeathRegistrationCountReportParams.RegionalCode.ToString(), RegionalCode);
-			localBDParameterList.addSingleParameter(DynamicDeathRegistrationCountReportParams.DistrictCode.ToString(), DistrictCode);
+			localBDParameterList.addSingleParameter(DynamicDeathRegistrationCountReportParams.Regional_code.ToString(), RegionalCode);
+			localBDParameterList.addSingleParameter(DynamicDeathRegistrationCountReportParams.District_code.ToString(), DistrictCode);
 			localBDParameterList.addSingleParameter(DynamicDeathRegistrationCountReportParams.Sex.ToString(), Sex.ToString());
 			localBDParameterList.addSingleParameter(DynamicDeathRegistrationCountReportParams.NormalRegistration.ToString(), NormalRegistration);
 			DataConnector mydataConnector = new DataConnector();
-			localTable = mydataConnector.Retrieve(Queries.DynamicDeathRegistrationCountReport.ToString(), localBDParameterList);
+			localTable = mydataConnector.Retrieve(Queries.SelectDynamicDeathRegistrationCountReport.ToString(), localBDParameterList);
 			return localTable;
 		}
 		public DataTable DeathRegistrationCountReport_1To4(DateTime DateofRegistrationRangeFrom, DateTime DateofRegistrationRangeTo, string Registry_Code, bool NormalRegistration, string District_of_Death_location, string DistrictCode,string RegionalCode)
@@ -400,13 +401,13 @@ namespace BusinessLogic
 			BDParameters localBDParameterList = new BDParameters();
 			localBDParameterList.addSingleParameter(DeathRegistrationCountReport_1To4Params.DateofRegistrationRangeFrom.ToString(), DateofRegistrationRangeFrom);
 			localBDParameterList.addSingleParameter(DeathRegistrationCountReport_1To4Params.DateofRegistrationRangeTo.ToString(), DateofRegistrationRangeTo);
-			localBDParameterList.addSingleParameter(DeathRegistrationCountReport_1To4Params.district_code.ToString(), DistrictCode);
+			localBDParameterList.addSingleParameter(DeathRegistrationCountReport_1To4Params.District_code.ToString(), DistrictCode);
 			localBDParameterList.addSingleParameter(DeathRegistrationCountReport_1To4Params.district_of_death_location.ToString(), District_of_Death_location);
-			localBDParameterList.addSingleParameter(DeathRegistrationCountReport_1To4Params.normal_registration.ToString(), NormalRegistration);
-			localBDParameterList.addSingleParameter(DeathRegistrationCountReport_1To4Params.regional_code.ToString(), RegionalCode);
-			localBDParameterList.addSingleParameter(DeathRegistrationCountReport_1To4Params.registry_code.ToString(), Registry_Code);
+			localBDParameterList.addSingleParameter(DeathRegistrationCountReport_1To4Params.NormalRegistration.ToString(), NormalRegistration);
+			localBDParameterList.addSingleParameter(DeathRegistrationCountReport_1To4Params.Regional_code.ToString(), RegionalCode);
+			localBDParameterList.addSingleParameter(DeathRegistrationCountReport_1To4Params.Registry_Code.ToString(), Registry_Code);
 			DataConnector mydataConnector = new DataConnector();
-			localTable = mydataConnector.Retrieve(Queries.rptDeathRegistrationCountReport_1To4.ToString(), localBDParameterList);
+			localTable = mydataConnector.Retrieve(Queries.SelectDeathRegistrationCountReport_1To4.ToString(), localBDParameterList);
 			return localTable;
 		}
 		public DataTable DeathRegistrationCountReport_b(DateTime DateofRegistrationRangeFrom, DateTime DateofRegistrationRangeTo, string Registry_Code, bool NormalRegistration, string District_of_Death_location, string DistrictCode,string RegionalCode)
@@ -415,13 +416,13 @@ namespace BusinessLogic
 			BDParameters localBDParameterList = new BDParameters();
 			localBDParameterList.addSingleParameter(DeathRegistrationCountReport_bParams.DateofRegistrationRangeFrom.ToString(), DateofRegistrationRangeFrom);
 			localBDParameterList.addSingleParameter(DeathRegistrationCountReport_bParams.DateofRegistrationRangeTo.ToString(), DateofRegistrationRangeTo);
-			localBDParameterList.addSingleParameter(DeathRegistrationCountReport_bParams.district_code.ToString(), DistrictCode);
+			localBDParameterList.addSingleParameter(DeathRegistrationCountReport_bParams.District_code.ToString(), DistrictCode);
 			localBDParameterList.addSingleParameter(DeathRegistrationCountReport_bParams.district_of_death_location.ToString(), District_of_Death_location);
-			localBDParameterList.addSingleParameter(DeathRegistrationCountReport_bParams.normal_registration.ToString(), NormalRegistration);
-			localBDParameterList.addSingleParameter(DeathRegistrationCountReport_bParams.regional_code.ToString(), RegionalCode);
-			localBDParameterList.addSingleParameter(DeathRegistrationCountReport_bParams.registry_code.ToString(), Registry_Code);
+			localBDParameterList.addSingleParameter(DeathRegistrationCountReport_bParams.NormalRegistration.ToString(), NormalRegistration);
+			localBDParameterList.addSingleParameter(DeathRegistrationCountReport_bParams.Regional_code.ToString(), RegionalCode);
+			localBDParameterList.addSingleParameter(DeathRegistrationCountReport_bParams.Registry_Code.ToString(), Registry_Code);
 			DataConnector mydataConnector = new DataConnector();
-			localTable = mydataConnector.Retrieve(Queries.rptDeathRegistrationCountReport_b.ToString(), localBDParameterList);
+			localTable = mydataConnector.Retrieve(Queries.SelectDeathRegistrationCountReport_b.ToString(), localBDParameterList);
 			return localTable;
 		}
 		/// <summary>
@@ -438,7 +439,7 @@ namespace BusinessLogic
 			localBDParameterList.addSingleParameter("DateofRegistrationRangeFrom", DateofRegistrationRangeFrom);
 			localBDParameterList.addSingleParameter("DateofRegistrationRangeTo", DateofRegistrationRangeTo);
 			DataConnector mydataConnector = new DataConnector();
-			localTable = mydataConnector.Retrieve(Queries.LateDeathRegistrationCountReport_b.ToString(), localBDParameterList);
+			localTable = mydataConnector.Retrieve(Queries.SelectLateDeathRegistrationCountReport_b.ToString(), localBDParameterList);
 			return localTable;
 		}
 	}
