@@ -1,4 +1,5 @@
 using System;
+using System.Globalization;
 using System.Runtime.Remoting;
 using System.Runtime.Remoting.Channels;
 using System.Runtime.Remoting.Channels.Tcp;
@@ -33,6 +34,8 @@ namespace BirthDeathRegistration.Server
         public static void Main(string[] args)
         {
             int port = args.Length > 0 ? int.Parse(args[0]) : DefaultPort;
+            // The certificates read their date words out of US English long dates.
+            CultureInfo.DefaultThreadCurrentCulture = new CultureInfo("en-US");
             Register(port);
             Console.WriteLine("Birth and death registration server listening on TCP port " + port);
             Thread.Sleep(Timeout.Infinite);

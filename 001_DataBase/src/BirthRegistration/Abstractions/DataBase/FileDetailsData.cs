@@ -738,7 +738,7 @@ namespace FileDetails
                     {
                         if (dateOnly[2].EndsWith("1")) // Condition for 1,11,21,31
                         {
-                            if (dateOnly[2].StartsWith("1"))
+                            if (dateOnly[2].Length > 1 && dateOnly[2].StartsWith("1"))
                             {
                                 postFix = "TH";
                             }
@@ -824,7 +824,7 @@ namespace FileDetails
                     {
                         if (dateOnly[2].EndsWith("1")) // Condition for 1,11,21,31
                         {
-                            if (dateOnly[2].StartsWith("1"))
+                            if (dateOnly[2].Length > 1 && dateOnly[2].StartsWith("1"))
                             {
                                 postFix = "TH";
                             }
