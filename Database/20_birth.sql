@@ -1050,7 +1050,7 @@ update filedetails t set
 where t.id = nullif(update_filetracking_receive.id,'')::bigint;
 $$;
 
--- update_DepartmentSend: FileDetailsData.updateDepartmentSend: the file leaves a department (Send, status, statusdate, remarks, DateUpdated).
+-- update_DepartmentSend: FileDetailsData.updateDepartmentSend: the file leaves a department (recorded as a send).
 drop function if exists update_departmentsend;
 create function update_departmentsend(
     id text default null, filenumber text default null, fileitem text default null,
@@ -1059,13 +1059,7 @@ create function update_departmentsend(
     remarks text default null, id3 text default null, statusdate text default null, datecreated text default null,
     dateupdated text default null, deleted text default null, send text default null, receive text default null)
 returns void language sql as $$
-update filedetails t set
-    send = coalesce(nullif(update_departmentsend.send,''), t.send),
-    status = coalesce(nullif(update_departmentsend.status,''), t.status),
-    statusdate = coalesce(nullif(update_departmentsend.statusdate,'')::timestamp, t.statusdate),
-    remarks = coalesce(nullif(update_departmentsend.remarks,''), t.remarks),
-    dateupdated = coalesce(nullif(update_departmentsend.dateupdated,'')::timestamp, t.dateupdated)
-where t.id = nullif(update_departmentsend.id,'')::bigint;
+select update_filetracking_send($1, $2, $3, $4, $5, $6, $7, $8, $9, $10, $11, $12, $13, $14, $15, $16, $17);
 $$;
 
 -- update_DepartmentReceive: FileDetailsData.updateDepartmentReceive: a department receives the file
@@ -1089,8 +1083,7 @@ update filedetails t set
 where t.id = nullif(update_departmentreceive.id,'')::bigint;
 $$;
 
--- update_FileDetails_Receive_To_Store: FileDetailsData.updateReceiveToStore: the store receives the file
--- (Receive, currentdepartment, currentowner_userid, status, statusdate, remarks, DateUpdated).
+-- update_FileDetails_Receive_To_Store: FileDetailsData.updateReceiveToStore: the store (a department) receives the file.
 drop function if exists update_filedetails_receive_to_store;
 create function update_filedetails_receive_to_store(
     id text default null, filenumber text default null, fileitem text default null,
@@ -1099,18 +1092,10 @@ create function update_filedetails_receive_to_store(
     remarks text default null, id3 text default null, statusdate text default null, datecreated text default null,
     dateupdated text default null, deleted text default null, send text default null, receive text default null)
 returns void language sql as $$
-update filedetails t set
-    receive = coalesce(nullif(update_filedetails_receive_to_store.receive,''), t.receive),
-    currentdepartment = coalesce(nullif(update_filedetails_receive_to_store.currentdepartment,''), t.currentdepartment),
-    currentowner_userid = coalesce(nullif(update_filedetails_receive_to_store.currentowner_userid,''), t.currentowner_userid),
-    status = coalesce(nullif(update_filedetails_receive_to_store.status,''), t.status),
-    statusdate = coalesce(nullif(update_filedetails_receive_to_store.statusdate,'')::timestamp, t.statusdate),
-    remarks = coalesce(nullif(update_filedetails_receive_to_store.remarks,''), t.remarks),
-    dateupdated = coalesce(nullif(update_filedetails_receive_to_store.dateupdated,'')::timestamp, t.dateupdated)
-where t.id = nullif(update_filedetails_receive_to_store.id,'')::bigint;
+select update_departmentreceive($1, $2, $3, $4, $5, $6, $7, $8, $9, $10, $11, $12, $13, $14, $15, $16, $17);
 $$;
 
--- update_FileDetails_Send_From_Store: FileDetailsData.updateSendFromStore: the file leaves the store (Send, status, statusdate, remarks, DateUpdated).
+-- update_FileDetails_Send_From_Store: FileDetailsData.updateSendFromStore: the file leaves the store (recorded as a send).
 drop function if exists update_filedetails_send_from_store;
 create function update_filedetails_send_from_store(
     id text default null, filenumber text default null, fileitem text default null,
@@ -1119,13 +1104,7 @@ create function update_filedetails_send_from_store(
     remarks text default null, id3 text default null, statusdate text default null, datecreated text default null,
     dateupdated text default null, deleted text default null, send text default null, receive text default null)
 returns void language sql as $$
-update filedetails t set
-    send = coalesce(nullif(update_filedetails_send_from_store.send,''), t.send),
-    status = coalesce(nullif(update_filedetails_send_from_store.status,''), t.status),
-    statusdate = coalesce(nullif(update_filedetails_send_from_store.statusdate,'')::timestamp, t.statusdate),
-    remarks = coalesce(nullif(update_filedetails_send_from_store.remarks,''), t.remarks),
-    dateupdated = coalesce(nullif(update_filedetails_send_from_store.dateupdated,'')::timestamp, t.dateupdated)
-where t.id = nullif(update_filedetails_send_from_store.id,'')::bigint;
+select update_filetracking_send($1, $2, $3, $4, $5, $6, $7, $8, $9, $10, $11, $12, $13, $14, $15, $16, $17);
 $$;
 
 -- SelectFile: FileDetailsData.retrieve(SelectFile, fileId) sends id; retrieve(SelectFile, BDParameters)
