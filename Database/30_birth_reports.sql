@@ -56,6 +56,43 @@ language sql stable as $$
       and (nullif(p_batch_month, '') is null or trim(c.batch_month) = trim(p_batch_month));
 $$;
 
+-- The columns the birth reports list, of the permanent births matching the report filters.
+drop type if exists birthrpt_birth_row cascade;
+create type birthrpt_birth_row as (birthregistration_id bigint, registry_code text, serial_number text,
+    first_name text, middle_name text, last_name text, childslastname text, sex text,
+    date_of_birth timestamp, date_of_registration timestamp,
+    town_of_delivery_location text, district_code text, regional_code text,
+    o_normal_registration boolean, social_security_number text, o_loc_code text, o_default_option_code text);
+drop function if exists birthrpt_birth_rows;
+create function birthrpt_birth_rows(p_from text, p_to text, p_registry_code text, p_normal text,
+                                    p_town text, p_district_code text, p_regional_code text)
+returns setof birthrpt_birth_row
+language sql stable as $$
+    select b.birthregistration_id, b.registry_code, b.serial_number,
+           b.first_name, b.middle_name, b.last_name, b.childslastname, b.sex,
+           b.date_of_birth, b.date_of_registration,
+           b.town_of_delivery_location, b.district_code, b.regional_code,
+           b.o_normal_registration, b.social_security_number, b.o_loc_code, b.o_default_option_code
+    from birthrpt_births(p_from, p_to, p_registry_code, p_normal, p_town, p_district_code, p_regional_code) b;
+$$;
+
+-- The columns the blank contribution reports list, of the contribution rows matching the report filters.
+drop type if exists birthrpt_contribution_row cascade;
+create type birthrpt_contribution_row as (filedetails_id bigint, option_code text, soc_security text, surname text,
+    first_name text, other_names text, employer_number text, period_of_contribution text, amount numeric,
+    receipt_date timestamp, date_of_transfer timestamp, loc_code text, batch_month text, branch_name text,
+    entry_date timestamp, entry_user text);
+drop function if exists birthrpt_contribution_rows;
+create function birthrpt_contribution_rows(p_from text, p_to text, p_batch_month text)
+returns setof birthrpt_contribution_row
+language sql stable as $$
+    select coalesce(c.filedetails_id, c.id), c.option_code, c.soc_security, c.surname, c.first_name, c.other_names,
+           c.employer_number, c.period_of_contribution, c.amount, c.receipt_date,
+           c.date_of_transfer, c.loc_code, c.batch_month, c.branch_name,
+           c.entry_date, c.entry_user
+    from birthrpt_contributions(p_from, p_to, p_batch_month) c;
+$$;
+
 -- Report_Of_Blank_Social_Security_Number: births with no Social_Security_Number.
 drop function if exists selectreportofblanksocialsecuritynumber;
 create function selectreportofblanksocialsecuritynumber(
@@ -63,18 +100,9 @@ create function selectreportofblanksocialsecuritynumber(
     registry_code text default null, normalregistration text default null,
     town_of_delivery_location text default null, district_code text default null,
     regional_code text default null, batch_month text default null)
-returns table(birthregistration_id bigint, registry_code text, serial_number text,
-    first_name text, middle_name text, last_name text, childslastname text, sex text,
-    date_of_birth timestamp, date_of_registration timestamp,
-    town_of_delivery_location text, district_code text, regional_code text,
-    o_normal_registration boolean, social_security_number text, o_loc_code text, o_default_option_code text)
+returns setof birthrpt_birth_row
 language sql stable as $$
-    select b.birthregistration_id, b.registry_code, b.serial_number,
-           b.first_name, b.middle_name, b.last_name, b.childslastname, b.sex,
-           b.date_of_birth, b.date_of_registration,
-           b.town_of_delivery_location, b.district_code, b.regional_code,
-           b.o_normal_registration, b.social_security_number, b.o_loc_code, b.o_default_option_code
-    from birthrpt_births(selectreportofblanksocialsecuritynumber.dateofregistrationrangefrom, selectreportofblanksocialsecuritynumber.dateofregistrationrangeto, selectreportofblanksocialsecuritynumber.registry_code,
+    select b.* from birthrpt_birth_rows(selectreportofblanksocialsecuritynumber.dateofregistrationrangefrom, selectreportofblanksocialsecuritynumber.dateofregistrationrangeto, selectreportofblanksocialsecuritynumber.registry_code,
                          selectreportofblanksocialsecuritynumber.normalregistration, selectreportofblanksocialsecuritynumber.town_of_delivery_location, selectreportofblanksocialsecuritynumber.district_code, selectreportofblanksocialsecuritynumber.regional_code) b
     where coalesce(trim(b.social_security_number), '') = ''
     order by b.birthregistration_id;
@@ -87,18 +115,9 @@ create function selectreportofblankloccode(
     registry_code text default null, normalregistration text default null,
     town_of_delivery_location text default null, district_code text default null,
     regional_code text default null, batch_month text default null)
-returns table(birthregistration_id bigint, registry_code text, serial_number text,
-    first_name text, middle_name text, last_name text, childslastname text, sex text,
-    date_of_birth timestamp, date_of_registration timestamp,
-    town_of_delivery_location text, district_code text, regional_code text,
-    o_normal_registration boolean, social_security_number text, o_loc_code text, o_default_option_code text)
+returns setof birthrpt_birth_row
 language sql stable as $$
-    select b.birthregistration_id, b.registry_code, b.serial_number,
-           b.first_name, b.middle_name, b.last_name, b.childslastname, b.sex,
-           b.date_of_birth, b.date_of_registration,
-           b.town_of_delivery_location, b.district_code, b.regional_code,
-           b.o_normal_registration, b.social_security_number, b.o_loc_code, b.o_default_option_code
-    from birthrpt_births(selectreportofblankloccode.dateofregistrationrangefrom, selectreportofblankloccode.dateofregistrationrangeto, selectreportofblankloccode.registry_code,
+    select b.* from birthrpt_birth_rows(selectreportofblankloccode.dateofregistrationrangefrom, selectreportofblankloccode.dateofregistrationrangeto, selectreportofblankloccode.registry_code,
                          selectreportofblankloccode.normalregistration, selectreportofblankloccode.town_of_delivery_location, selectreportofblankloccode.district_code, selectreportofblankloccode.regional_code) b
     where coalesce(trim(b.o_loc_code), '') = ''
     order by b.birthregistration_id;
@@ -111,18 +130,9 @@ create function selectreportoptioncode_e(
     registry_code text default null, normalregistration text default null,
     town_of_delivery_location text default null, district_code text default null,
     regional_code text default null, batch_month text default null)
-returns table(birthregistration_id bigint, registry_code text, serial_number text,
-    first_name text, middle_name text, last_name text, childslastname text, sex text,
-    date_of_birth timestamp, date_of_registration timestamp,
-    town_of_delivery_location text, district_code text, regional_code text,
-    o_normal_registration boolean, social_security_number text, o_loc_code text, o_default_option_code text)
+returns setof birthrpt_birth_row
 language sql stable as $$
-    select b.birthregistration_id, b.registry_code, b.serial_number,
-           b.first_name, b.middle_name, b.last_name, b.childslastname, b.sex,
-           b.date_of_birth, b.date_of_registration,
-           b.town_of_delivery_location, b.district_code, b.regional_code,
-           b.o_normal_registration, b.social_security_number, b.o_loc_code, b.o_default_option_code
-    from birthrpt_births(selectreportoptioncode_e.dateofregistrationrangefrom, selectreportoptioncode_e.dateofregistrationrangeto, selectreportoptioncode_e.registry_code,
+    select b.* from birthrpt_birth_rows(selectreportoptioncode_e.dateofregistrationrangefrom, selectreportoptioncode_e.dateofregistrationrangeto, selectreportoptioncode_e.registry_code,
                          selectreportoptioncode_e.normalregistration, selectreportoptioncode_e.town_of_delivery_location, selectreportoptioncode_e.district_code, selectreportoptioncode_e.regional_code) b
     where upper(trim(b.o_default_option_code)) = 'E'
     order by b.birthregistration_id;
@@ -135,18 +145,9 @@ create function selectreportoptioncode_f(
     registry_code text default null, normalregistration text default null,
     town_of_delivery_location text default null, district_code text default null,
     regional_code text default null, batch_month text default null)
-returns table(birthregistration_id bigint, registry_code text, serial_number text,
-    first_name text, middle_name text, last_name text, childslastname text, sex text,
-    date_of_birth timestamp, date_of_registration timestamp,
-    town_of_delivery_location text, district_code text, regional_code text,
-    o_normal_registration boolean, social_security_number text, o_loc_code text, o_default_option_code text)
+returns setof birthrpt_birth_row
 language sql stable as $$
-    select b.birthregistration_id, b.registry_code, b.serial_number,
-           b.first_name, b.middle_name, b.last_name, b.childslastname, b.sex,
-           b.date_of_birth, b.date_of_registration,
-           b.town_of_delivery_location, b.district_code, b.regional_code,
-           b.o_normal_registration, b.social_security_number, b.o_loc_code, b.o_default_option_code
-    from birthrpt_births(selectreportoptioncode_f.dateofregistrationrangefrom, selectreportoptioncode_f.dateofregistrationrangeto, selectreportoptioncode_f.registry_code,
+    select b.* from birthrpt_birth_rows(selectreportoptioncode_f.dateofregistrationrangefrom, selectreportoptioncode_f.dateofregistrationrangeto, selectreportoptioncode_f.registry_code,
                          selectreportoptioncode_f.normalregistration, selectreportoptioncode_f.town_of_delivery_location, selectreportoptioncode_f.district_code, selectreportoptioncode_f.regional_code) b
     where upper(trim(b.o_default_option_code)) = 'F'
     order by b.birthregistration_id;
@@ -159,18 +160,9 @@ create function selectreportunrecognisedoptioncode(
     registry_code text default null, normalregistration text default null,
     town_of_delivery_location text default null, district_code text default null,
     regional_code text default null, batch_month text default null)
-returns table(birthregistration_id bigint, registry_code text, serial_number text,
-    first_name text, middle_name text, last_name text, childslastname text, sex text,
-    date_of_birth timestamp, date_of_registration timestamp,
-    town_of_delivery_location text, district_code text, regional_code text,
-    o_normal_registration boolean, social_security_number text, o_loc_code text, o_default_option_code text)
+returns setof birthrpt_birth_row
 language sql stable as $$
-    select b.birthregistration_id, b.registry_code, b.serial_number,
-           b.first_name, b.middle_name, b.last_name, b.childslastname, b.sex,
-           b.date_of_birth, b.date_of_registration,
-           b.town_of_delivery_location, b.district_code, b.regional_code,
-           b.o_normal_registration, b.social_security_number, b.o_loc_code, b.o_default_option_code
-    from birthrpt_births(selectreportunrecognisedoptioncode.dateofregistrationrangefrom, selectreportunrecognisedoptioncode.dateofregistrationrangeto, selectreportunrecognisedoptioncode.registry_code,
+    select b.* from birthrpt_birth_rows(selectreportunrecognisedoptioncode.dateofregistrationrangefrom, selectreportunrecognisedoptioncode.dateofregistrationrangeto, selectreportunrecognisedoptioncode.registry_code,
                          selectreportunrecognisedoptioncode.normalregistration, selectreportunrecognisedoptioncode.town_of_delivery_location, selectreportunrecognisedoptioncode.district_code, selectreportunrecognisedoptioncode.regional_code) b
     where coalesce(trim(b.o_default_option_code), '') <> '' and not birthrpt_option_code_recognised(b.o_default_option_code)
     order by b.birthregistration_id;
@@ -183,18 +175,11 @@ create function selectreportonblankreceiptdate(
     registry_code text default null, normalregistration text default null,
     town_of_delivery_location text default null, district_code text default null,
     regional_code text default null, batch_month text default null)
-returns table(filedetails_id bigint, option_code text, soc_security text, surname text, first_name text, other_names text,
-    employer_number text, period_of_contribution text, amount numeric, receipt_date timestamp,
-    date_of_transfer timestamp, loc_code text, batch_month text, branch_name text,
-    entry_date timestamp, entry_user text)
+returns setof birthrpt_contribution_row
 language sql stable as $$
-    select coalesce(c.filedetails_id, c.id), c.option_code, c.soc_security, c.surname, c.first_name, c.other_names,
-           c.employer_number, c.period_of_contribution, c.amount, c.receipt_date,
-           c.date_of_transfer, c.loc_code, c.batch_month, c.branch_name,
-           c.entry_date, c.entry_user
-    from birthrpt_contributions(selectreportonblankreceiptdate.dateofregistrationrangefrom, selectreportonblankreceiptdate.dateofregistrationrangeto, selectreportonblankreceiptdate.batch_month) c
+    select c.* from birthrpt_contribution_rows(selectreportonblankreceiptdate.dateofregistrationrangefrom, selectreportonblankreceiptdate.dateofregistrationrangeto, selectreportonblankreceiptdate.batch_month) c
     where c.receipt_date is null
-    order by c.id;
+    order by c.filedetails_id;
 $$;
 
 -- Report_Of_Blank_Amount: contributions with no Amount (0 is an amount, not a blank).
@@ -204,18 +189,11 @@ create function selectreportonblankamount(
     registry_code text default null, normalregistration text default null,
     town_of_delivery_location text default null, district_code text default null,
     regional_code text default null, batch_month text default null)
-returns table(filedetails_id bigint, option_code text, soc_security text, surname text, first_name text, other_names text,
-    employer_number text, period_of_contribution text, amount numeric, receipt_date timestamp,
-    date_of_transfer timestamp, loc_code text, batch_month text, branch_name text,
-    entry_date timestamp, entry_user text)
+returns setof birthrpt_contribution_row
 language sql stable as $$
-    select coalesce(c.filedetails_id, c.id), c.option_code, c.soc_security, c.surname, c.first_name, c.other_names,
-           c.employer_number, c.period_of_contribution, c.amount, c.receipt_date,
-           c.date_of_transfer, c.loc_code, c.batch_month, c.branch_name,
-           c.entry_date, c.entry_user
-    from birthrpt_contributions(selectreportonblankamount.dateofregistrationrangefrom, selectreportonblankamount.dateofregistrationrangeto, selectreportonblankamount.batch_month) c
+    select c.* from birthrpt_contribution_rows(selectreportonblankamount.dateofregistrationrangefrom, selectreportonblankamount.dateofregistrationrangeto, selectreportonblankamount.batch_month) c
     where c.amount is null
-    order by c.id;
+    order by c.filedetails_id;
 $$;
 
 -- Report_Of_Blank_Employer_Number: contributions with no Employer_Number.
@@ -225,18 +203,11 @@ create function selectreportofblankemployernumber(
     registry_code text default null, normalregistration text default null,
     town_of_delivery_location text default null, district_code text default null,
     regional_code text default null, batch_month text default null)
-returns table(filedetails_id bigint, option_code text, soc_security text, surname text, first_name text, other_names text,
-    employer_number text, period_of_contribution text, amount numeric, receipt_date timestamp,
-    date_of_transfer timestamp, loc_code text, batch_month text, branch_name text,
-    entry_date timestamp, entry_user text)
+returns setof birthrpt_contribution_row
 language sql stable as $$
-    select coalesce(c.filedetails_id, c.id), c.option_code, c.soc_security, c.surname, c.first_name, c.other_names,
-           c.employer_number, c.period_of_contribution, c.amount, c.receipt_date,
-           c.date_of_transfer, c.loc_code, c.batch_month, c.branch_name,
-           c.entry_date, c.entry_user
-    from birthrpt_contributions(selectreportofblankemployernumber.dateofregistrationrangefrom, selectreportofblankemployernumber.dateofregistrationrangeto, selectreportofblankemployernumber.batch_month) c
+    select c.* from birthrpt_contribution_rows(selectreportofblankemployernumber.dateofregistrationrangefrom, selectreportofblankemployernumber.dateofregistrationrangeto, selectreportofblankemployernumber.batch_month) c
     where coalesce(trim(c.employer_number), '') = ''
-    order by c.id;
+    order by c.filedetails_id;
 $$;
 
 -- Report_Of_Blank_Period: contributions with no Period_Of_Contribution.
@@ -246,18 +217,11 @@ create function birth_rpt_blank_period(
     registry_code text default null, normalregistration text default null,
     town_of_delivery_location text default null, district_code text default null,
     regional_code text default null, batch_month text default null)
-returns table(filedetails_id bigint, option_code text, soc_security text, surname text, first_name text, other_names text,
-    employer_number text, period_of_contribution text, amount numeric, receipt_date timestamp,
-    date_of_transfer timestamp, loc_code text, batch_month text, branch_name text,
-    entry_date timestamp, entry_user text)
+returns setof birthrpt_contribution_row
 language sql stable as $$
-    select coalesce(c.filedetails_id, c.id), c.option_code, c.soc_security, c.surname, c.first_name, c.other_names,
-           c.employer_number, c.period_of_contribution, c.amount, c.receipt_date,
-           c.date_of_transfer, c.loc_code, c.batch_month, c.branch_name,
-           c.entry_date, c.entry_user
-    from birthrpt_contributions(birth_rpt_blank_period.dateofregistrationrangefrom, birth_rpt_blank_period.dateofregistrationrangeto, birth_rpt_blank_period.batch_month) c
+    select c.* from birthrpt_contribution_rows(birth_rpt_blank_period.dateofregistrationrangefrom, birth_rpt_blank_period.dateofregistrationrangeto, birth_rpt_blank_period.batch_month) c
     where coalesce(trim(c.period_of_contribution), '') = ''
-    order by c.id;
+    order by c.filedetails_id;
 $$;
 
 -- Report_Of_Unrecognised_Period: contributions whose Period_Of_Contribution is filled but not a recognised period (see birthrpt_period_recognised).
@@ -267,18 +231,11 @@ create function selectreportofunrecognisedperiod(
     registry_code text default null, normalregistration text default null,
     town_of_delivery_location text default null, district_code text default null,
     regional_code text default null, batch_month text default null)
-returns table(filedetails_id bigint, option_code text, soc_security text, surname text, first_name text, other_names text,
-    employer_number text, period_of_contribution text, amount numeric, receipt_date timestamp,
-    date_of_transfer timestamp, loc_code text, batch_month text, branch_name text,
-    entry_date timestamp, entry_user text)
+returns setof birthrpt_contribution_row
 language sql stable as $$
-    select coalesce(c.filedetails_id, c.id), c.option_code, c.soc_security, c.surname, c.first_name, c.other_names,
-           c.employer_number, c.period_of_contribution, c.amount, c.receipt_date,
-           c.date_of_transfer, c.loc_code, c.batch_month, c.branch_name,
-           c.entry_date, c.entry_user
-    from birthrpt_contributions(selectreportofunrecognisedperiod.dateofregistrationrangefrom, selectreportofunrecognisedperiod.dateofregistrationrangeto, selectreportofunrecognisedperiod.batch_month) c
+    select c.* from birthrpt_contribution_rows(selectreportofunrecognisedperiod.dateofregistrationrangefrom, selectreportofunrecognisedperiod.dateofregistrationrangeto, selectreportofunrecognisedperiod.batch_month) c
     where coalesce(trim(c.period_of_contribution), '') <> '' and not birthrpt_period_recognised(c.period_of_contribution)
-    order by c.id;
+    order by c.filedetails_id;
 $$;
 
 -- Contribution_Analysis_By_Amounts: per Amount, the number of contributions of that amount, of employers paying it, and their total.
