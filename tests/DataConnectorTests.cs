@@ -7,7 +7,7 @@ using Connector;
 using DataEnumerations;
 using Xunit;
 
-// Connector.DataConnector against SaveUserGroup / SelectUserGroup (needs stubs/start.sh up).
+// Connector.DataConnector against its save and select procedures (needs stubs/start.sh up).
 public class DataConnectorTests
 {
     static DataTable GroupTable(object name, object principal)
@@ -36,6 +36,44 @@ public class DataConnectorTests
         Assert.Equal("", row["Principal"]);
         Assert.Equal("", row["Remark"]);
         Assert.Equal("False", row["Deleted"]);
+    }
+
+    [Fact]
+    public void EverySaveOverloadSavesEveryRowOfItsTable()
+    {
+        DataConnector connector = new DataConnector();
+        string first = "Group " + Guid.NewGuid(), second = "Group " + Guid.NewGuid();
+        DataTable groups = GroupTable(first, DBNull.Value);
+        groups.Rows.Add(second, DBNull.Value, DBNull.Value);
+        int key = -1;
+        connector.Save(groups, TableName.UserGroup, ref key);
+        BDParameters byKey = new BDParameters();
+        byKey.AddParameter(DataQueries.UserGroupParams.UserGroup_ID, key);
+        Assert.Equal(second, connector.Retrieve("SelectUserGroup", byKey).Rows[0]["NameOfGroup"]); // the last row's key
+        BDParameters byName = new BDParameters();
+        byName.AddParameter(DataQueries.UserGroupParams.NameOfGroup, first);
+        Assert.Equal(1, connector.Retrieve("SelectUserGroup", byName).Rows.Count);
+
+        string[] names = { "District " + Guid.NewGuid(), "District " + Guid.NewGuid() };
+        DataTable districts = new DataTable();
+        districts.Columns.Add("District_Name", typeof(object));
+        foreach (string name in names) districts.Rows.Add(name);
+        connector.Save(districts, TableName.District);
+        foreach (string name in names)
+        {
+            BDParameters district = new BDParameters();
+            district.AddParameter(DataQueries.DistrictParams.District_Name, name);
+            Assert.Equal(1, connector.Retrieve("SelectDistrict", district).Rows.Count);
+        }
+
+        string child = "Child " + Guid.NewGuid();
+        DataTable birth = new DataTable();
+        birth.Columns.Add("First_Name", typeof(object));
+        birth.Rows.Add(child);
+        connector.Save(birth, TableName.BirthRegistration);
+        BDParameters byChild = new BDParameters();
+        byChild.addSingleParameter("First_Name", child);
+        Assert.Equal(1, connector.Retrieve("SelectBirthRegistration", byChild).Rows.Count);
     }
 
     [Fact]

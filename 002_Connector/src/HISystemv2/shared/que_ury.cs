@@ -2070,6 +2070,7 @@ namespace Connector
                 {
 
                     DataRow dr = information.Rows[count];
+                    command.Parameters.Clear();
 
                     foreach (string sVal in theValues)
                     {
@@ -2111,7 +2112,7 @@ namespace Connector
                         }
 
                     }
-                    connection.Open();
+                    if (connection.State != ConnectionState.Open) connection.Open();
                     sqlTran = connection.BeginTransaction();
                     command.Transaction = sqlTran;
                     command.ExecuteNonQuery();
@@ -2153,6 +2154,9 @@ namespace Connector
                     break;
                 case TableName.FileDetails:
                     sql_command = SaveQueries.SaveFileDetails.ToString();
+                    break;
+                case TableName.BirthRegistration:
+                    sql_command = SaveQueries.SaveBirthRegistration_Extended.ToString();
                     break;
                 case TableName.CauseOfDeath:
                     sql_command = SaveQueries.SaveCauseOfDeath.ToString();
@@ -2286,6 +2290,7 @@ namespace Connector
                 for (int count = 0; count < information.Rows.Count; count++)
                 {
                     DataRow dr = information.Rows[count];
+                    command.Parameters.Clear();
 
                     foreach (string sVal in theValues)
                     {
@@ -2317,7 +2322,7 @@ namespace Connector
                         command.Parameters.Add(param);
 
                     }
-                    connection.Open();
+                    if (connection.State != ConnectionState.Open) connection.Open();
                     sqlTran = connection.BeginTransaction();
                     command.Transaction = sqlTran;
                     command.ExecuteNonQuery();
