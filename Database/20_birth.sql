@@ -456,7 +456,7 @@ on conflict (birthregistration_id) do update set
 returning t.birthregistration_id;
 $$;
 
--- SaveBirthRegistration: the tagged deletes (BirthBusinessLogic.birthTaggedDelete, FileDetailsData.TaggedDelete) send back
+-- SaveBirthRegistration: the tagged delete (BirthBusinessLogic.birthTaggedDelete) sends back
 -- the row SelectBirthRegistration returned with its flag set; stored by its key (values passed replace stored ones).
 drop function if exists savebirthregistration;
 create function savebirthregistration(
@@ -933,8 +933,9 @@ where not (b.deleted or b.isdeleted or b.delete_old_record)
 order by b.birthregistration_id;
 $$;
 
--- SaveFileDetails: FileDetailsData.create (file tracking) and DataConnector.Save(..., TableName.FileDetails)
--- (contributions, FileParams): inserts, or updates by id / FileDetails_ID what is passed.
+-- SaveFileDetails: FileDetailsData.create (file tracking), FileDetailsData.TaggedDelete (the SelectFile row with Deleted
+-- set) and DataConnector.Save(..., TableName.FileDetails) (contributions, FileParams): inserts, or updates by id /
+-- FileDetails_ID what is passed.
 drop function if exists savefiledetails;
 create function savefiledetails(
     id text default null, filenumber text default null, fileitem text default null,
@@ -1150,6 +1151,12 @@ where not f.deleted
 order by f.id;
 $$;
 
+-- DeleteFileDetails: FileDetailsData.PhysicalDelete (key in id).
+drop function if exists deletefiledetails;
+create function deletefiledetails(id text default null) returns void language sql as $$
+delete from filedetails f where f.id = nullif(deletefiledetails.id, '')::bigint;
+$$;
+
 -- Copy_BirthRegistration_To_Permanent: BirthBusinessLogic.transferBirthToPermanent (DataConnector.Control, key in ID).
 -- Moves the temporary registration to the permanent table under the same key.
 drop function if exists copy_birthregistration_to_permanent;
@@ -1162,7 +1169,7 @@ where t.birthregistration_id = nullif(copy_birthregistration_to_permanent.id, ''
   and exists (select 1 from birthregistration p where p.birthregistration_id = t.birthregistration_id);
 $$;
 
--- DeleteBirthRegistration: BirthBusinessLogic.birthPhysicalDelete, FileDetailsData.PhysicalDelete (key in ID).
+-- DeleteBirthRegistration: BirthBusinessLogic.birthPhysicalDelete (key in ID).
 drop function if exists deletebirthregistration;
 create function deletebirthregistration(id text default null, birthregistration_id text default null)
 returns void language sql as $$

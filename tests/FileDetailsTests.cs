@@ -8,7 +8,7 @@ using Registry;
 using Xunit;
 using static DataEnumerations.DataQueries;
 
-// FileDetailsData: file tracking, contributions, birth certificates and birth deletes
+// FileDetailsData: file tracking and deletes, contributions and birth certificates
 // (needs stubs/start.sh up with Database/10_reference.sql and 20_birth.sql loaded).
 public class FileDetailsTests
 {
@@ -119,23 +119,30 @@ public class FileDetailsTests
         Assert.Equal(0, files.createBirthCertificate(long.MaxValue).Rows.Count);
         Assert.Equal(0, files.createCertCopyOfEntInRegOfBirthMain(long.MaxValue).Rows.Count);
         Assert.Equal(0, files.createCertCopyOfEntInRegOfBirth(long.MaxValue).Rows.Count);
-        files.PhysicalDelete(key);
+        new BusinessLogic.BirthBusinessLogic().birthPhysicalDelete(key);
     }
 
     [Fact]
-    public void BirthIsTaggedAndPhysicallyDeletedByItsId()
+    public void FileIsTaggedAndPhysicallyDeletedByItsIdAndABirthOfTheSameIdStays()
     {
-        long tagged = BirthRegistrationTests.SaveWithBRegParams(("First_Name", "Esi"), ("Date_of_Birth", new DateTime(2025, 1, 2)));
-        long removed = BirthRegistrationTests.SaveWithBRegParams(("First_Name", "Yaw"), ("Date_of_Birth", new DateTime(2025, 1, 3)));
-        Assert.Equal(1, files.retrieve(Queries.SelectBirthRegistration, BirthRegistrationParams.ID, tagged).Rows.Count);
+        long tagged = 1000000000L + new Random().Next(1000000000), removed = tagged + 1; // beyond both key sequences
+        foreach (long id in new[] { tagged, removed })
+        {
+            Assert.True(files.create(Params(("id", id), ("filenumber", "F-" + id))));
+            BirthRegistrationTests.SaveWithBRegParams(("O_BirthRegistration_ID", id), ("First_Name", "Esi"));
+        }
 
         Assert.True(files.TaggedDelete(tagged));
-        Assert.Equal(0, files.retrieve(Queries.SelectBirthRegistration, BirthRegistrationParams.ID, tagged).Rows.Count);
-        Assert.Equal(0, files.createBirthCertificate(tagged).Rows.Count);
+        Assert.Equal(0, files.retrieve(Queries.SelectFile, tagged).Rows.Count);
         Assert.False(files.TaggedDelete(tagged));
         Assert.False(files.TaggedDelete(long.MaxValue));
-
         Assert.True(files.PhysicalDelete(removed));
-        Assert.Equal(0, files.retrieve(Queries.SelectBirthRegistration, BirthRegistrationParams.ID, removed).Rows.Count);
+        Assert.Equal(0, files.retrieve(Queries.SelectFile, removed).Rows.Count);
+
+        foreach (long id in new[] { tagged, removed })
+        {
+            Assert.Equal(1, files.retrieve(Queries.SelectBirthRegistration, BirthRegistrationParams.ID, id).Rows.Count);
+            new BusinessLogic.BirthBusinessLogic().birthPhysicalDelete(id);
+        }
     }
 }

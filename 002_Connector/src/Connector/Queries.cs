@@ -38,7 +38,7 @@ namespace Connector
 		DeleteFather,DeleteGroup_UserRights,DeleteMother,DeleteMotherDetails,DeleteNationality,
 		DeleteOccupation,DeletePlace_of_Death,DeletePlace_of_Delivery,
 		DeleteRegion, DeleteRegistrar,DeleteRegistry,DeleteReligion,DeleteTown,DeleteUser,DeleteUserGroup,DeleteUserRights,
-		DeleteRelationship,DeleteType_Of_Birth, DeleteBirthRegistration_Temp, DeleteDeathRegistration_Temp, DeleteTown_Status
+		DeleteRelationship,DeleteType_Of_Birth, DeleteBirthRegistration_Temp, DeleteDeathRegistration_Temp, DeleteTown_Status, DeleteFileDetails
 	};
 	public enum TaggedDeleteQueries : int
 	{
@@ -49,7 +49,7 @@ namespace Connector
 		SaveNationality,SaveOccupation,SavePlace_of_Death,SavePlace_of_Delivery,SaveRegistrar,
 		SaveReligion,SaveRegion,SaveRegistry,SaveTown,SaveUser,SaveUserGroup,saveUserRights,
 		SaveRelationship,SaveType_Of_Birth,save_BirthRegistration_Temp,saveDeathRegistration_Temp,
-		saveTown_Status
+		saveTown_Status,SaveFileDetails
 	};
 	public enum ControlQueries : int
 	{

@@ -1619,6 +1619,10 @@ namespace Connector
                     sql_command = PhysicalDeleteQueries.DeleteDeathRegistration_Temp.ToString();
                     break;
 
+                case TableName.FileDetails:
+                    sql_command = PhysicalDeleteQueries.DeleteFileDetails.ToString();
+                    break;
+
             }
 
             string connectionString = "Data Source=" + _Server + ";" +
@@ -1828,6 +1832,10 @@ namespace Connector
 
                 case TableName.DeathRegistration_Temp:
                     sql_command = TaggedDeleteQueries.saveDeathRegistration_Temp.ToString();
+                    break;
+
+                case TableName.FileDetails:
+                    sql_command = TaggedDeleteQueries.SaveFileDetails.ToString();
                     break;
 
             }

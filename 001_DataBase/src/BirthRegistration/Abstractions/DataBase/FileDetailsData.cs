@@ -225,9 +225,9 @@ namespace FileDetails
             DataConnector theDataConnector = new DataConnector();
             BDParameters theBDParameters = new BDParameters();
 
-            theBDParameters.addSingleParameter(DataQueries.BirthRegistrationParams.ID.ToString(), ID);
+            theBDParameters.addSingleParameter(DataQueries.FileParams.id.ToString(), ID);
 
-            theDataConnector.PhysicalDelete(theBDParameters, TableName.BirthRegistration);
+            theDataConnector.PhysicalDelete(theBDParameters, TableName.FileDetails);
             return true;
 
         }
@@ -241,9 +241,9 @@ namespace FileDetails
         {
             BDParameters theBDParameters = new BDParameters();
 
-            theBDParameters.AddParameter(DataQueries.BirthRegistrationParams.ID, key);
+            theBDParameters.addSingleParameter(DataQueries.FileParams.id.ToString(), key);
 
-            DataTable birthRecord = this.retrieve(DataQueries.Queries.SelectBirthRegistration, theBDParameters);
+            DataTable birthRecord = this.retrieve(DataQueries.Queries.SelectFile, theBDParameters);
 
             DataRow birthRow;
 
@@ -258,14 +258,14 @@ namespace FileDetails
 
 
             birthRow.BeginEdit();
-            birthRow[DataQueries.BirthRegistrationParams.IsDeleted.ToString()] = true;
+            birthRow[DataQueries.FileParams.Deleted.ToString()] = true;
             birthRow.EndEdit();
             birthRecord.AcceptChanges();
 
             theBDParameters.addSingleRowTable(birthRecord);
 
             DataConnector theDataConnector = new DataConnector();
-            theDataConnector.TaggedDelete(theBDParameters, TableName.BirthRegistration);
+            theDataConnector.TaggedDelete(theBDParameters, TableName.FileDetails);
             return true;
         }
         #endregion
