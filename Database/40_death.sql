@@ -1,6 +1,5 @@
 -- Death registration: the temporary and the permanent death registration tables and every
--- procedure DeathBusinessLogic (007_QuadeRaClassical/src/uBorn/Backup/Sytavik/BusinessLogic/
--- BusinessLogic/DeathBusinessLogic.cs) calls through DataConnector.
+-- procedure DeathBusinessLogic (src/BusinessLogic/DeathBusinessLogic.cs) calls through DataConnector.
 -- Every parameter is text default null (the stand-in passes untyped text; '' is a NULL that came
 -- back from a Retrieve); values are converted inside.
 --
