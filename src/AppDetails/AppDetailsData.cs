@@ -131,22 +131,22 @@ namespace AppDetails
 
         public bool PhysicalDelete(object ID)
         {
-            DataConnector PDC = new DataConnector();
-            BDParameters PDP = new BDParameters();
+            DataConnector connector = new DataConnector();
+            BDParameters parameterList = new BDParameters();
 
-            PDP.addSingleParameter(DataQueries.CoronerParams.parID.ToString(), ID);
+            parameterList.addSingleParameter(DataQueries.CoronerParams.parID.ToString(), ID);
 
-            PDC.PhysicalDelete(PDP, TableName.Coroner);
+            connector.PhysicalDelete(parameterList, TableName.Coroner);
 
             return true;
         }
 
         public bool TaggedDelete(object key)
         {
-            BDParameters PDP = new BDParameters();
+            BDParameters parameterList = new BDParameters();
 
-            PDP.AddParameter(DataQueries.CoronerParams.parID, key);
-            System.Data.DataTable theResult = retrieve(DataQueries.Queries.SelectAppDetails, PDP);
+            parameterList.AddParameter(DataQueries.CoronerParams.parID, key);
+            System.Data.DataTable theResult = retrieve(DataQueries.Queries.SelectAppDetails, parameterList);
             System.Data.DataRow therow;
 
             if (theResult.Rows.Count > 0) therow = theResult.Rows[0];
@@ -158,9 +158,9 @@ namespace AppDetails
             therow.EndEdit();
             theResult.AcceptChanges();
 
-            PDP.addSingleRowTable(theResult);
-            DataConnector PDC = new DataConnector();
-            PDC.TaggedDelete(PDP, TableName.Coroner);
+            parameterList.addSingleRowTable(theResult);
+            DataConnector connector = new DataConnector();
+            connector.TaggedDelete(parameterList, TableName.Coroner);
 
             return true;
         }

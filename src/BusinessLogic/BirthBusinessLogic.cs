@@ -29,8 +29,8 @@ namespace BusinessLogic
             }
                 localBirthSaveTable.Rows.Add(Row);
                 int key = -1;
-                Connector.DataConnector d = new Connector.DataConnector();
-                d.Save(localBirthSaveTable, Connector.TableName.BirthRegistration_Temp, ref key);
+                Connector.DataConnector connector = new Connector.DataConnector();
+                connector.Save(localBirthSaveTable, Connector.TableName.BirthRegistration_Temp, ref key);
 
                 return key;
             
@@ -39,8 +39,8 @@ namespace BusinessLogic
         {
             System.Data.DataTable table = new DataTable();
 
-            Connector.DataConnector d = new Connector.DataConnector();
-            table = d.Retrieve(theQuery.ToString(), theParameterList);
+            Connector.DataConnector connector = new Connector.DataConnector();
+            table = connector.Retrieve(theQuery.ToString(), theParameterList);
             return table;
         }
         public System.Data.DataTable birthGenerateTable()
@@ -200,8 +200,8 @@ namespace BusinessLogic
                 tableExisting.AcceptChanges();
                 SelectionParameters.addSingleRowTable(tableExisting);
 
-                Connector.DataConnector d = new Connector.DataConnector();
-                d.TaggedDelete(SelectionParameters, Connector.TableName.BirthRegistration);
+                Connector.DataConnector connector = new Connector.DataConnector();
+                connector.TaggedDelete(SelectionParameters, Connector.TableName.BirthRegistration);
                 return true;
             }
 
@@ -210,11 +210,11 @@ namespace BusinessLogic
         public bool birthPhysicalDelete(object key)
         //The matching record will be removed from the tbBirthRegistration
         {
-            Connector.DataConnector d = new Connector.DataConnector();
+            Connector.DataConnector connector = new Connector.DataConnector();
             DataEnumerations.BDParameters SelectionParameters = new DataEnumerations.BDParameters();
             SelectionParameters.addSingleParameter(DataEnumerations.DataQueries.BirthBusinessLogicParams.ID.ToString(), key);
 
-            d.PhysicalDelete(SelectionParameters, Connector.TableName.BirthRegistration);
+            connector.PhysicalDelete(SelectionParameters, Connector.TableName.BirthRegistration);
             return true;
         }
 
@@ -234,8 +234,8 @@ namespace BusinessLogic
             }
         
                 localBirthUpdateTable.Rows.Add(Row);
-                Connector.DataConnector d = new Connector.DataConnector();
-                d.Update(localBirthUpdateTable, Connector.TableName.BirthRegistration);
+                Connector.DataConnector connector = new Connector.DataConnector();
+                connector.Update(localBirthUpdateTable, Connector.TableName.BirthRegistration);
 
             return true;
         }
@@ -252,11 +252,11 @@ namespace BusinessLogic
         {
 
 
-            Connector.DataConnector d = new Connector.DataConnector();
+            Connector.DataConnector connector = new Connector.DataConnector();
             DataEnumerations.BDParameters SelectionParameters = new DataEnumerations.BDParameters();
             SelectionParameters.addSingleParameter(DataEnumerations.DataQueries.BirthBusinessLogicParams.ID.ToString(), key);
 
-            bool success = d.Control(SelectionParameters, Connector.ControlQueries.Copy_BirthRegistration_To_Permanent
+            bool success = connector.Control(SelectionParameters, Connector.ControlQueries.Copy_BirthRegistration_To_Permanent
 );
 
             return success;
@@ -293,8 +293,8 @@ namespace BusinessLogic
             array.addSingleParameter(DataEnumerations.DataQueries.BirthRegistrationCountParams.NormalRegistration.ToString(), NormalRegistration);
             array.addSingleParameter(DataEnumerations.DataQueries.BirthRegistrationCountParams.Regional_code.ToString(), RegionalCode);
             array.addSingleParameter(DataEnumerations.DataQueries.BirthRegistrationCountParams.Registry_Code.ToString(), Registry_Code);
-            Connector.DataConnector d = new Connector.DataConnector();
-            table = d.Retrieve(DataEnumerations.DataQueries.Queries.SelectBirthRegistrationCount.ToString(), array);
+            Connector.DataConnector connector = new Connector.DataConnector();
+            table = connector.Retrieve(DataEnumerations.DataQueries.Queries.SelectBirthRegistrationCount.ToString(), array);
             if (table.Rows.Count > 0)
             {
                 System.Data.DataRow currentRow = table.Rows[0];
@@ -345,8 +345,8 @@ namespace BusinessLogic
                 array.addSingleParameter(DataEnumerations.DataQueries.BirthRegistrationRecordsParams.NormalRegistration.ToString(), 0);
             }
 
-            Connector.DataConnector d = new Connector.DataConnector();
-            table = d.Retrieve(DataEnumerations.DataQueries.Queries.SelectBirthRegistrationRecords.ToString(), array);
+            Connector.DataConnector connector = new Connector.DataConnector();
+            table = connector.Retrieve(DataEnumerations.DataQueries.Queries.SelectBirthRegistrationRecords.ToString(), array);
 
             return table;
         }
@@ -361,8 +361,8 @@ namespace BusinessLogic
             array.addSingleParameter(DataEnumerations.DataQueries.BirthRegistrationCountReportParams.NormalRegistration.ToString(), NormalRegistration);
             array.addSingleParameter(DataEnumerations.DataQueries.BirthRegistrationCountReportParams.Regional_code.ToString(), RegionalCode);
             array.addSingleParameter(DataEnumerations.DataQueries.BirthRegistrationCountReportParams.Registry_Code.ToString(), Registry_Code);
-            Connector.DataConnector d = new Connector.DataConnector();
-            table = d.Retrieve(DataEnumerations.DataQueries.Queries.SelectBirthRegistrationCountReport.ToString(), array);
+            Connector.DataConnector connector = new Connector.DataConnector();
+            table = connector.Retrieve(DataEnumerations.DataQueries.Queries.SelectBirthRegistrationCountReport.ToString(), array);
             return table;
         }
 
@@ -378,8 +378,8 @@ namespace BusinessLogic
             array.addSingleParameter(DataEnumerations.DataQueries.BirthRegistrationCountReportParams.Regional_code.ToString(), RegionalCode);
             array.addSingleParameter(DataEnumerations.DataQueries.BirthRegistrationCountReportParams.Registry_Code.ToString(), Registry_Code);
             array.addSingleParameter(DataEnumerations.DataQueries.BirthRegistrationCountReportParams.Batch_Month.ToString(), Batch_Month);
-            Connector.DataConnector d = new Connector.DataConnector();
-            table = d.Retrieve(DataEnumerations.DataQueries.Queries.SelectReportOnBlankReceiptDate.ToString(), array);
+            Connector.DataConnector connector = new Connector.DataConnector();
+            table = connector.Retrieve(DataEnumerations.DataQueries.Queries.SelectReportOnBlankReceiptDate.ToString(), array);
             return table;
         }
 
@@ -396,8 +396,8 @@ namespace BusinessLogic
             array.addSingleParameter(DataEnumerations.DataQueries.BirthRegistrationCountReportParams.Registry_Code.ToString(), Registry_Code);
             array.addSingleParameter(DataEnumerations.DataQueries.BirthRegistrationCountReportParams.Batch_Month.ToString(), Batch_Month);
 
-            Connector.DataConnector d = new Connector.DataConnector();
-            table = d.Retrieve(DataEnumerations.DataQueries.Queries.SelectReportOnBlankAmount.ToString(), array);
+            Connector.DataConnector connector = new Connector.DataConnector();
+            table = connector.Retrieve(DataEnumerations.DataQueries.Queries.SelectReportOnBlankAmount.ToString(), array);
             return table;
         }
 
@@ -413,8 +413,8 @@ namespace BusinessLogic
             array.addSingleParameter(DataEnumerations.DataQueries.BirthRegistrationCountReportParams.Regional_code.ToString(), RegionalCode);
             array.addSingleParameter(DataEnumerations.DataQueries.BirthRegistrationCountReportParams.Registry_Code.ToString(), Registry_Code);
             array.addSingleParameter(DataEnumerations.DataQueries.BirthRegistrationCountReportParams.Batch_Month.ToString(), Batch_Month.ToString());
-            Connector.DataConnector d = new Connector.DataConnector();
-            table = d.Retrieve(DataEnumerations.DataQueries.Queries.SelectReportOfUnrecognisedPeriod.ToString(), array);
+            Connector.DataConnector connector = new Connector.DataConnector();
+            table = connector.Retrieve(DataEnumerations.DataQueries.Queries.SelectReportOfUnrecognisedPeriod.ToString(), array);
             return table;
         }
 
@@ -431,8 +431,8 @@ namespace BusinessLogic
             array.addSingleParameter(DataEnumerations.DataQueries.BirthRegistrationCountReportParams.Registry_Code.ToString(), Registry_Code);
             array.addSingleParameter(DataEnumerations.DataQueries.BirthRegistrationCountReportParams.Batch_Month.ToString(), Batch_Month);
 
-            Connector.DataConnector d = new Connector.DataConnector();
-            table = d.Retrieve(DataEnumerations.DataQueries.Queries.SelectContributionAnalysisByAmounts.ToString(), array);
+            Connector.DataConnector connector = new Connector.DataConnector();
+            table = connector.Retrieve(DataEnumerations.DataQueries.Queries.SelectContributionAnalysisByAmounts.ToString(), array);
             return table;
         }
 
@@ -449,8 +449,8 @@ namespace BusinessLogic
             array.addSingleParameter(DataEnumerations.DataQueries.BirthRegistrationCountReportParams.Registry_Code.ToString(), Registry_Code);
             array.addSingleParameter(DataEnumerations.DataQueries.BirthRegistrationCountReportParams.Batch_Month.ToString(), Batch_Month);
 
-            Connector.DataConnector d = new Connector.DataConnector();
-            table = d.Retrieve(DataEnumerations.DataQueries.Queries.SelectContributionAnalysisByNumberOfContributions.ToString(), array);
+            Connector.DataConnector connector = new Connector.DataConnector();
+            table = connector.Retrieve(DataEnumerations.DataQueries.Queries.SelectContributionAnalysisByNumberOfContributions.ToString(), array);
             return table;
         }
 
@@ -467,8 +467,8 @@ namespace BusinessLogic
             array.addSingleParameter(DataEnumerations.DataQueries.BirthRegistrationCountReportParams.Registry_Code.ToString(), Registry_Code);
             array.addSingleParameter(DataEnumerations.DataQueries.BirthRegistrationCountReportParams.Batch_Month.ToString(), Batch_Month);
 
-            Connector.DataConnector d = new Connector.DataConnector();
-            table = d.Retrieve(DataEnumerations.DataQueries.Queries.SelectReportUnrecognisedOptionCode.ToString(), array);
+            Connector.DataConnector connector = new Connector.DataConnector();
+            table = connector.Retrieve(DataEnumerations.DataQueries.Queries.SelectReportUnrecognisedOptionCode.ToString(), array);
             return table;
         }
 
@@ -485,8 +485,8 @@ namespace BusinessLogic
             array.addSingleParameter(DataEnumerations.DataQueries.BirthRegistrationCountReportParams.Registry_Code.ToString(), Registry_Code);
             array.addSingleParameter(DataEnumerations.DataQueries.BirthRegistrationCountReportParams.Batch_Month.ToString(), Batch_Month);
 
-            Connector.DataConnector d = new Connector.DataConnector();
-            table = d.Retrieve(DataEnumerations.DataQueries.Queries.SelectReportOfContributionsByAreaBySSNITBranches.ToString(), array);
+            Connector.DataConnector connector = new Connector.DataConnector();
+            table = connector.Retrieve(DataEnumerations.DataQueries.Queries.SelectReportOfContributionsByAreaBySSNITBranches.ToString(), array);
             return table;
         }
 
@@ -503,8 +503,8 @@ namespace BusinessLogic
             array.addSingleParameter(DataEnumerations.DataQueries.BirthRegistrationCountReportParams.Registry_Code.ToString(), Registry_Code);
             array.addSingleParameter(DataEnumerations.DataQueries.BirthRegistrationCountReportParams.Batch_Month.ToString(), Batch_Month);
 
-            Connector.DataConnector d = new Connector.DataConnector();
-            table = d.Retrieve(DataEnumerations.DataQueries.Queries.SelectReportOfContributionsByDateReceived.ToString(), array);
+            Connector.DataConnector connector = new Connector.DataConnector();
+            table = connector.Retrieve(DataEnumerations.DataQueries.Queries.SelectReportOfContributionsByDateReceived.ToString(), array);
             return table;
         }
 
@@ -521,8 +521,8 @@ namespace BusinessLogic
             array.addSingleParameter(DataEnumerations.DataQueries.BirthRegistrationCountReportParams.Registry_Code.ToString(), Registry_Code);
             array.addSingleParameter(DataEnumerations.DataQueries.BirthRegistrationCountReportParams.Batch_Month.ToString(), Batch_Month);
 
-            Connector.DataConnector d = new Connector.DataConnector();
-            table = d.Retrieve(DataEnumerations.DataQueries.Queries.SelectReportOfBlankEmployerNumber.ToString(), array);
+            Connector.DataConnector connector = new Connector.DataConnector();
+            table = connector.Retrieve(DataEnumerations.DataQueries.Queries.SelectReportOfBlankEmployerNumber.ToString(), array);
             return table;
         }
 
@@ -539,8 +539,8 @@ namespace BusinessLogic
             array.addSingleParameter(DataEnumerations.DataQueries.BirthRegistrationCountReportParams.Registry_Code.ToString(), Registry_Code);
             array.addSingleParameter(DataEnumerations.DataQueries.BirthRegistrationCountReportParams.Batch_Month.ToString(), Batch_Month);
 
-            Connector.DataConnector d = new Connector.DataConnector();
-            table = d.Retrieve(DataEnumerations.DataQueries.Queries.Birth_Rpt_Blank_Period.ToString(), array);
+            Connector.DataConnector connector = new Connector.DataConnector();
+            table = connector.Retrieve(DataEnumerations.DataQueries.Queries.Birth_Rpt_Blank_Period.ToString(), array);
             return table;
         }
 
@@ -557,8 +557,8 @@ namespace BusinessLogic
             array.addSingleParameter(DataEnumerations.DataQueries.BirthRegistrationCountReportParams.Registry_Code.ToString(), Registry_Code);
             array.addSingleParameter(DataEnumerations.DataQueries.BirthRegistrationCountReportParams.Batch_Month.ToString(), Batch_Month);
 
-            Connector.DataConnector d = new Connector.DataConnector();
-            table = d.Retrieve(DataEnumerations.DataQueries.Queries.SelectReportOfBlankSocialSecurityNumber.ToString(), array);
+            Connector.DataConnector connector = new Connector.DataConnector();
+            table = connector.Retrieve(DataEnumerations.DataQueries.Queries.SelectReportOfBlankSocialSecurityNumber.ToString(), array);
             return table;
         }
 
@@ -577,8 +577,8 @@ namespace BusinessLogic
             array.addSingleParameter(DataEnumerations.DataQueries.BirthRegistrationCountReportParams.Registry_Code.ToString(), Registry_Code);
             array.addSingleParameter(DataEnumerations.DataQueries.BirthRegistrationCountReportParams.Batch_Month.ToString(), Batch_Month);
 
-            Connector.DataConnector d = new Connector.DataConnector();
-            table = d.Retrieve(DataEnumerations.DataQueries.Queries.SelectReportOfBlankLOCCode.ToString(), array);
+            Connector.DataConnector connector = new Connector.DataConnector();
+            table = connector.Retrieve(DataEnumerations.DataQueries.Queries.SelectReportOfBlankLOCCode.ToString(), array);
             return table;
         }
 
@@ -595,8 +595,8 @@ namespace BusinessLogic
             array.addSingleParameter(DataEnumerations.DataQueries.BirthRegistrationCountReportParams.Registry_Code.ToString(), Registry_Code);
             array.addSingleParameter(DataEnumerations.DataQueries.BirthRegistrationCountReportParams.Batch_Month.ToString(), Batch_Month);
 
-            Connector.DataConnector d = new Connector.DataConnector();
-            table = d.Retrieve(DataEnumerations.DataQueries.Queries.SelectReportOfNumberOfContributingEmployersByBatchMonth.ToString(), array);
+            Connector.DataConnector connector = new Connector.DataConnector();
+            table = connector.Retrieve(DataEnumerations.DataQueries.Queries.SelectReportOfNumberOfContributingEmployersByBatchMonth.ToString(), array);
             return table;
         }
 
@@ -613,8 +613,8 @@ namespace BusinessLogic
             array.addSingleParameter(DataEnumerations.DataQueries.BirthRegistrationCountReportParams.Registry_Code.ToString(), Registry_Code);
             array.addSingleParameter(DataEnumerations.DataQueries.BirthRegistrationCountReportParams.Batch_Month.ToString(), Batch_Month);
 
-            Connector.DataConnector d = new Connector.DataConnector();
-            table = d.Retrieve(DataEnumerations.DataQueries.Queries.SelectReportOptionCode_F.ToString(), array);
+            Connector.DataConnector connector = new Connector.DataConnector();
+            table = connector.Retrieve(DataEnumerations.DataQueries.Queries.SelectReportOptionCode_F.ToString(), array);
             return table;
         }
 
@@ -631,8 +631,8 @@ namespace BusinessLogic
             array.addSingleParameter(DataEnumerations.DataQueries.BirthRegistrationCountReportParams.Registry_Code.ToString(), Registry_Code);
             array.addSingleParameter(DataEnumerations.DataQueries.BirthRegistrationCountReportParams.Batch_Month.ToString(), Batch_Month);
 
-            Connector.DataConnector d = new Connector.DataConnector();
-            table = d.Retrieve(DataEnumerations.DataQueries.Queries.SelectReportOptionCode_E.ToString(), array);
+            Connector.DataConnector connector = new Connector.DataConnector();
+            table = connector.Retrieve(DataEnumerations.DataQueries.Queries.SelectReportOptionCode_E.ToString(), array);
             return table;
         }
 
@@ -651,8 +651,8 @@ namespace BusinessLogic
             array.addSingleParameter(DataEnumerations.DataQueries.DynamicBirthRegistrationCountReportParams.AgeRangeFrom.ToString(), AgeRangeFrom);
             array.addSingleParameter(DataEnumerations.DataQueries.DynamicBirthRegistrationCountReportParams.AgeRangeTo.ToString(), AgeRangeTo);
 
-            Connector.DataConnector d = new Connector.DataConnector();
-            table = d.Retrieve(DataEnumerations.DataQueries.Queries.SelectDynamicBirthRegistrationCountReport.ToString(), array);
+            Connector.DataConnector connector = new Connector.DataConnector();
+            table = connector.Retrieve(DataEnumerations.DataQueries.Queries.SelectDynamicBirthRegistrationCountReport.ToString(), array);
             return table;
         }
     }

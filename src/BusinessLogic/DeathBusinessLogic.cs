@@ -220,9 +220,9 @@ namespace BusinessLogic
 		public bool deathPhysicalDelete(object key)
 		{
 			DataConnector theDataObject = new DataConnector();
-			BDParameters theParamterList = new BDParameters();
-			theParamterList.addSingleParameter(DeathBusinessLogicParams.Identification_Number.ToString(), key);
-			theDataObject.PhysicalDelete(theParamterList, TableName.DeathRegistration_Temp);
+			BDParameters theParameterList = new BDParameters();
+			theParameterList.addSingleParameter(DeathBusinessLogicParams.Identification_Number.ToString(), key);
+			theDataObject.PhysicalDelete(theParameterList, TableName.DeathRegistration_Temp);
 			return true;
 
 		}
@@ -253,11 +253,11 @@ namespace BusinessLogic
 		}
 		public bool transferDeathToPermanent(object key)
 		{
-			DataConnector dc = new DataConnector();
-			BDParameters parlist = new BDParameters();
-			parlist.addSingleParameter(DeathBusinessLogicParams.Identification_Number.ToString(), key);
-			bool resu = dc.Control(parlist, ControlQueries.Copy_DeathRegistration_To_Permanent);
-			return resu;
+			DataConnector connector = new DataConnector();
+			BDParameters parameterList = new BDParameters();
+			parameterList.addSingleParameter(DeathBusinessLogicParams.Identification_Number.ToString(), key);
+			bool success = connector.Control(parameterList, ControlQueries.Copy_DeathRegistration_To_Permanent);
+			return success;
 		}
 		public int DeathRegistrationCount(Sex Sex, string PlaceOfDeath, AgeRange_Type AgeRangeType,
 										  int AgeRangeFrom, int AgeRangeTo, string Registry_Code,

@@ -219,9 +219,9 @@ namespace Connector
                 catch (Exception ex)
                 {
                     if (sqlTran != null) sqlTran.Rollback();
-                    System.IO.StreamWriter rrror = System.IO.File.AppendText("c:\\BDRError.txt");
-                    rrror.WriteLine("Updating: " + ex.Message + " " + DateTime.Now.ToShortDateString());
-                    rrror.Close();
+                    System.IO.StreamWriter errorLog = System.IO.File.AppendText("c:\\BDRError.txt");
+                    errorLog.WriteLine("Updating: " + ex.Message + " " + DateTime.Now.ToShortDateString());
+                    errorLog.Close();
                 }
                 finally { connection.Close(); }
 
@@ -428,9 +428,9 @@ namespace Connector
                 catch (Exception ex)
                 {
                     if (sqlTran != null) sqlTran.Rollback();
-                    System.IO.StreamWriter rrror = System.IO.File.AppendText("c:\\BDRError.txt");
-                    rrror.WriteLine("Updating: " + ex.Message + " " + DateTime.Now.ToShortDateString());
-                    rrror.Close();
+                    System.IO.StreamWriter errorLog = System.IO.File.AppendText("c:\\BDRError.txt");
+                    errorLog.WriteLine("Updating: " + ex.Message + " " + DateTime.Now.ToShortDateString());
+                    errorLog.Close();
                 }
                 finally { connection.Close(); }
 
@@ -637,9 +637,9 @@ namespace Connector
                 catch (Exception ex)
                 {
                     if (sqlTran != null) sqlTran.Rollback();
-                    System.IO.StreamWriter rrror = System.IO.File.AppendText("c:\\BDRError.txt");
-                    rrror.WriteLine("Updating: " + ex.Message + " " + DateTime.Now.ToShortDateString());
-                    rrror.Close();
+                    System.IO.StreamWriter errorLog = System.IO.File.AppendText("c:\\BDRError.txt");
+                    errorLog.WriteLine("Updating: " + ex.Message + " " + DateTime.Now.ToShortDateString());
+                    errorLog.Close();
                 }
                 finally { connection.Close(); }
 
@@ -845,9 +845,9 @@ namespace Connector
                 catch (Exception ex)
                 {
                     if (sqlTran != null) sqlTran.Rollback();
-                    System.IO.StreamWriter rrror = System.IO.File.AppendText("c:\\BDRError.txt");
-                    rrror.WriteLine("Updating: " + ex.Message + " " + DateTime.Now.ToShortDateString());
-                    rrror.Close();
+                    System.IO.StreamWriter errorLog = System.IO.File.AppendText("c:\\BDRError.txt");
+                    errorLog.WriteLine("Updating: " + ex.Message + " " + DateTime.Now.ToShortDateString());
+                    errorLog.Close();
                 }
                 finally { connection.Close(); }
 
@@ -1053,9 +1053,9 @@ namespace Connector
                 catch (Exception ex)
                 {
                     if (sqlTran != null) sqlTran.Rollback();
-                    System.IO.StreamWriter rrror = System.IO.File.AppendText("c:\\BDRError.txt");
-                    rrror.WriteLine("Updating: " + ex.Message + " " + DateTime.Now.ToShortDateString());
-                    rrror.Close();
+                    System.IO.StreamWriter errorLog = System.IO.File.AppendText("c:\\BDRError.txt");
+                    errorLog.WriteLine("Updating: " + ex.Message + " " + DateTime.Now.ToShortDateString());
+                    errorLog.Close();
                 }
                 finally { connection.Close(); }
 
@@ -1260,9 +1260,9 @@ namespace Connector
                 catch (Exception ex)
                 {
                     if (sqlTran != null) sqlTran.Rollback();
-                    System.IO.StreamWriter rrror = System.IO.File.AppendText("c:\\BDRError.txt");
-                    rrror.WriteLine("Updating: " + ex.Message + " " + DateTime.Now.ToShortDateString());
-                    rrror.Close();
+                    System.IO.StreamWriter errorLog = System.IO.File.AppendText("c:\\BDRError.txt");
+                    errorLog.WriteLine("Updating: " + ex.Message + " " + DateTime.Now.ToShortDateString());
+                    errorLog.Close();
                 }
                 finally { connection.Close(); }
 
@@ -1468,9 +1468,9 @@ namespace Connector
                 catch (Exception ex)
                 {
                     if (sqlTran != null) sqlTran.Rollback();
-                    System.IO.StreamWriter rrror = System.IO.File.AppendText("c:\\BDRError.txt");
-                    rrror.WriteLine("Updating: " + ex.Message + " " + DateTime.Now.ToShortDateString());
-                    rrror.Close();
+                    System.IO.StreamWriter errorLog = System.IO.File.AppendText("c:\\BDRError.txt");
+                    errorLog.WriteLine("Updating: " + ex.Message + " " + DateTime.Now.ToShortDateString());
+                    errorLog.Close();
                 }
                 finally { connection.Close(); }
 
@@ -1686,9 +1686,9 @@ namespace Connector
             catch (Exception ex)
             {
                 if (sqlTran != null) sqlTran.Rollback();
-                System.IO.StreamWriter rrror = System.IO.File.AppendText("c:\\BDRError.txt");
-                rrror.WriteLine("Physical Deleting: " + ex.Message + " " + DateTime.Now.ToShortDateString());
-                rrror.Close();
+                System.IO.StreamWriter errorLog = System.IO.File.AppendText("c:\\BDRError.txt");
+                errorLog.WriteLine("Physical Deleting: " + ex.Message + " " + DateTime.Now.ToShortDateString());
+                errorLog.Close();
 
             }
             finally { connection.Close(); }
@@ -1900,9 +1900,9 @@ namespace Connector
             catch (Exception ex)
             {
                 if (sqlTran != null) sqlTran.Rollback();
-                System.IO.StreamWriter rrror = System.IO.File.AppendText("c:\\BDRError.txt");
-                rrror.WriteLine("Tagged Deleting: " + ex.Message + " " + DateTime.Now.ToShortDateString());
-                rrror.Close();
+                System.IO.StreamWriter errorLog = System.IO.File.AppendText("c:\\BDRError.txt");
+                errorLog.WriteLine("Tagged Deleting: " + ex.Message + " " + DateTime.Now.ToShortDateString());
+                errorLog.Close();
 
             }
             finally { connection.Close(); }
@@ -2133,9 +2133,9 @@ namespace Connector
             catch (Exception ex)
             {
                 if (sqlTran != null) sqlTran.Rollback();
-                System.IO.StreamWriter rrror = System.IO.File.AppendText("c:\\BDRError.txt");
-                rrror.WriteLine("Creating: " + ex.Message + " " + sql_command + " " + DateTime.Now.ToShortDateString() + " " + DateTime.Now.TimeOfDay.ToString());
-                rrror.Close();
+                System.IO.StreamWriter errorLog = System.IO.File.AppendText("c:\\BDRError.txt");
+                errorLog.WriteLine("Creating: " + ex.Message + " " + sql_command + " " + DateTime.Now.ToShortDateString() + " " + DateTime.Now.TimeOfDay.ToString());
+                errorLog.Close();
             }
             finally { connection.Close(); }
             return true;
@@ -2341,9 +2341,9 @@ namespace Connector
             catch (Exception ex)
             {
                 if (sqlTran != null) sqlTran.Rollback();
-                System.IO.StreamWriter rrror = System.IO.File.AppendText("c:\\BDRError.txt");
-                rrror.WriteLine("Creating: " + ex.Message + " " + sql_command + " " + DateTime.Now.ToShortDateString() + " " + DateTime.Now.TimeOfDay.ToString());
-                rrror.Close();
+                System.IO.StreamWriter errorLog = System.IO.File.AppendText("c:\\BDRError.txt");
+                errorLog.WriteLine("Creating: " + ex.Message + " " + sql_command + " " + DateTime.Now.ToShortDateString() + " " + DateTime.Now.TimeOfDay.ToString());
+                errorLog.Close();
             }
             finally { connection.Close(); }
             return true;
@@ -2414,9 +2414,9 @@ namespace Connector
             catch (Exception ex)
             {
                 if (sqlTran != null) sqlTran.Rollback();
-                System.IO.StreamWriter rrror = System.IO.File.AppendText("c:\\BDRError.txt");
-                rrror.WriteLine("Control: " + ex.Message + " " + DateTime.Now.ToShortDateString());
-                rrror.Close();
+                System.IO.StreamWriter errorLog = System.IO.File.AppendText("c:\\BDRError.txt");
+                errorLog.WriteLine("Control: " + ex.Message + " " + DateTime.Now.ToShortDateString());
+                errorLog.Close();
 
             }
             finally { connection.Close(); }
@@ -2519,9 +2519,9 @@ namespace Connector
             }
             catch (Exception ex)
             {
-                System.IO.StreamWriter rrror = System.IO.File.AppendText("c:\\BDRError.txt");
-                rrror.WriteLine("Retrieving: " + ex.Message + " " + DateTime.Today.Date.ToShortDateString());
-                rrror.Close();
+                System.IO.StreamWriter errorLog = System.IO.File.AppendText("c:\\BDRError.txt");
+                errorLog.WriteLine("Retrieving: " + ex.Message + " " + DateTime.Today.Date.ToShortDateString());
+                errorLog.Close();
                 return new System.Data.DataTable();
             }
             finally { connection.Close(); }

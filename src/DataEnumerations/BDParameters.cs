@@ -13,7 +13,7 @@ namespace DataEnumerations
         public void AddParameter(DataQueries.RegionParams name, object value)
         {
 
-            if (tempArray.Count == 0)
+            if (parameterList.Count == 0)
             {
 
                 addNull(DataQueries.RegionParams.Deleted.ToString());
@@ -29,7 +29,7 @@ namespace DataEnumerations
 
         public void AddParameter(DataQueries.ContributionTypeParams name, object value)
         {
-            if (tempArray.Count == 0)
+            if (parameterList.Count == 0)
             {
 
                 addNull(DataQueries.ContributionTypeParams.Deleted.ToString());
@@ -43,7 +43,7 @@ namespace DataEnumerations
 
         public void AddParameter(DataQueries.Professional name, object value)
         {
-            if (tempArray.Count == 0)
+            if (parameterList.Count == 0)
             {
                 addNull(DataQueries.Professional.Deleted.ToString());
                 addNull(DataQueries.Professional.First_Name.ToString());
@@ -61,7 +61,7 @@ namespace DataEnumerations
         //FFile
         public void AddParameter(DataQueries.FileParams name, object value)
         {
-            if (tempArray.Count == 0)
+            if (parameterList.Count == 0)
             {
                 addNull(DataQueries.FileParams.Deleted.ToString());
                 addNull(DataQueries.FileParams.Option_Code.ToString());
@@ -88,7 +88,7 @@ namespace DataEnumerations
 
         public void AddParameter(DataQueries.FileParams_Store name, object value)
         {
-            if (tempArray.Count == 0)
+            if (parameterList.Count == 0)
             {
                 addNull(DataQueries.FileParams.Deleted.ToString());
                 addNull(DataQueries.FileParams.Option_Code.ToString());
@@ -114,7 +114,7 @@ namespace DataEnumerations
         //AppParams
         public void AddParameter(DataQueries.AppParams name, object value)
         {
-            if (tempArray.Count == 0)
+            if (parameterList.Count == 0)
             {
                 addNull(DataQueries.AppParams.Deleted.ToString());
                 addNull(DataQueries.AppParams.Entry_Date.ToString());
@@ -132,7 +132,7 @@ namespace DataEnumerations
         //Relationship
         public void AddParameter(DataQueries.RelationshipParams name, object value)
         {
-            if (tempArray.Count == 0)
+            if (parameterList.Count == 0)
             {
 
                 addNull(DataQueries.RelationshipParams.Deleted.ToString());
@@ -147,7 +147,7 @@ namespace DataEnumerations
         //TypeOfBirth
         public void AddParameter(DataQueries.Type_Of_BirthParams name, object value)
         {
-            if (tempArray.Count == 0)
+            if (parameterList.Count == 0)
             {
 
                 addNull(DataQueries.Type_Of_BirthParams.Deleted.ToString());
@@ -163,7 +163,7 @@ namespace DataEnumerations
 
         public void AddParameter(DataQueries.BirthRegistration_HistoryParams name, object value)
         {
-            if (tempArray.Count == 0)
+            if (parameterList.Count == 0)
             {
 
                 addNull(DataQueries.BirthRegistration_HistoryParams.BirthRegistration_ID.ToString());
@@ -174,7 +174,7 @@ namespace DataEnumerations
 
         public void AddParameter(DataQueries.BirthRegistrationParams name, object value)
         {
-            if (tempArray.Count == 0)
+            if (parameterList.Count == 0)
             {
 
                 addNull(DataQueries.BirthRegistrationParams.Attendant_At_Birth.ToString());
@@ -217,7 +217,7 @@ namespace DataEnumerations
         //BirthRegistrationExtended
         public void AddParameter(DataQueries.BirthRegistrationExtendedParams name, object value)
         {
-            if (tempArray.Count == 0)
+            if (parameterList.Count == 0)
             {
 
                 addNull(DataQueries.BirthRegistrationExtendedParams.Attendant_At_Birth.ToString());
@@ -289,7 +289,7 @@ namespace DataEnumerations
 
         public void AddParameter(DataQueries.CauseOfDeathParams name, object value)
         {
-            if (tempArray.Count == 0)
+            if (parameterList.Count == 0)
             {
                 addNull(DataQueries.CauseOfDeathParams.Deleted.ToString());
                 addNull(DataQueries.CauseOfDeathParams.Id.ToString());
@@ -304,7 +304,7 @@ namespace DataEnumerations
 
         public void AddParameter(DataQueries.MemberParams name, object value)
         {
-            if (tempArray.Count == 0)
+            if (parameterList.Count == 0)
             {
 
                 addNull(DataQueries.MemberParams.Member_ID.ToString());
@@ -329,7 +329,7 @@ namespace DataEnumerations
         //Contributions
         public void AddParameter(DataQueries.ContributionParams name, object value)
         {
-            if (tempArray.Count == 0)
+            if (parameterList.Count == 0)
             {
 
                 addNull(DataQueries.ContributionParams.Contribution_ID.ToString());
@@ -355,7 +355,7 @@ namespace DataEnumerations
         //Account
         public void AddParameter(DataQueries.AccountSetupParams name, object value)
         {
-            if (tempArray.Count == 0)
+            if (parameterList.Count == 0)
             {
                 addNull(DataQueries.AccountSetupParams.Accounts_ID.ToString());
                 addNull(DataQueries.AccountSetupParams.Payment_Type.ToString());
@@ -374,7 +374,7 @@ namespace DataEnumerations
         //Coroner
         public void AddParameter(DataQueries.CoronerParams name, object value)
         {
-            if (tempArray.Count == 0)
+            if (parameterList.Count == 0)
             {
                 addNull(DataQueries.CoronerParams.Coroner_Court_Address.ToString());
                 addNull(DataQueries.CoronerParams.Coroner_ID.ToString());
@@ -390,7 +390,7 @@ namespace DataEnumerations
         //DeathRegistration
         public void AddParameter(DataQueries.DeathRegistrationParams name, object value)
         {
-            if (tempArray.Count == 0)
+            if (parameterList.Count == 0)
             {
 
                 addNull(DataQueries.DeathRegistrationParams.Age.ToString());
@@ -449,7 +449,7 @@ namespace DataEnumerations
         //DeathRegistrationExtended
         public void AddParameter(DataQueries.DeathRegistrationExtendedParams name, object value)
         {
-            if (tempArray.Count == 0)
+            if (parameterList.Count == 0)
             {
                 addNull(DataQueries.DeathRegistrationExtendedParams.Age.ToString());
                 addNull(DataQueries.DeathRegistrationExtendedParams.AgeUnits.ToString());
@@ -528,7 +528,7 @@ namespace DataEnumerations
 
         public void AddParameter(DataQueries.DeathRegistrationRetrieveParams name, object value)
         {
-            if (tempArray.Count == 0)
+            if (parameterList.Count == 0)
             {
 
                 addNull(DataQueries.DeathRegistrationRetrieveParams.Age.ToString());
@@ -588,7 +588,7 @@ namespace DataEnumerations
 
         public void AddParameter(DataQueries.DeathRegistration_HistoryParams name, object value)
         {
-            if (tempArray.Count == 0)
+            if (parameterList.Count == 0)
             {
                 addNull(DataQueries.DeathRegistration_HistoryParams.DeathRegistration_ID.ToString());
 
@@ -600,7 +600,7 @@ namespace DataEnumerations
 
         public void AddParameter(DataQueries.DistrictParams name, object value)
         {
-            if (tempArray.Count == 0)
+            if (parameterList.Count == 0)
             {
 
                 addNull(DataQueries.DistrictParams.Deleted.ToString());
@@ -617,7 +617,7 @@ namespace DataEnumerations
         //DoctorDetails
         public void AddParameter(DataQueries.DoctorDetailsParams name, object value)
         {
-            if (tempArray.Count == 0)
+            if (parameterList.Count == 0)
             {
 
                 addNull(DataQueries.DoctorDetailsParams.Deleted.ToString());
@@ -633,7 +633,7 @@ namespace DataEnumerations
         //Father
         public void AddParameter(DataQueries.FatherParams name, object value)
         {
-            if (tempArray.Count == 0)
+            if (parameterList.Count == 0)
             {
 
                 addNull(DataQueries.FatherParams.Age.ToString());
@@ -658,7 +658,7 @@ namespace DataEnumerations
         //MotherDetails
         public void AddParameter(DataQueries.MotherDetailsParams name, object value)
         {
-            if (tempArray.Count == 0)
+            if (parameterList.Count == 0)
             {
 
                 addNull(DataQueries.MotherDetailsParams.Deleted.ToString());
@@ -684,7 +684,7 @@ namespace DataEnumerations
         //Mother
         public void AddParameter(DataQueries.MotherParams name, object value)
         {
-            if (tempArray.Count == 0)
+            if (parameterList.Count == 0)
             {
                 addNull(DataQueries.MotherParams.Age.ToString());
                 addNull(DataQueries.MotherParams.Deleted.ToString());
@@ -705,7 +705,7 @@ namespace DataEnumerations
         //Registrar
         public void AddParameter(DataQueries.RegistrarParams name, object value)
         {
-            if (tempArray.Count == 0)
+            if (parameterList.Count == 0)
             {
 
                 addNull(DataQueries.RegistrarParams.Deleted.ToString());
@@ -721,7 +721,7 @@ namespace DataEnumerations
         //Registry
         public void AddParameter(DataQueries.RegistryParams name, object value)
         {
-            if (tempArray.Count == 0)
+            if (parameterList.Count == 0)
             {
 
                 addNull(DataQueries.RegistryParams.Deleted.ToString());
@@ -738,7 +738,7 @@ namespace DataEnumerations
         //User
         public void AddParameter(DataQueries.UserParams name, object value)
         {
-            if (tempArray.Count == 0)
+            if (parameterList.Count == 0)
             {
 
                 addNull(DataQueries.UserParams.Active.ToString());
@@ -759,7 +759,7 @@ namespace DataEnumerations
         //Organ
         public void AddParameter(DataQueries.OrganParams name, object value)
         {
-            if (tempArray.Count == 0)
+            if (parameterList.Count == 0)
             {
 
                 addNull(DataQueries.OrganParams.User_ID.ToString());
@@ -781,7 +781,7 @@ namespace DataEnumerations
         //Attendant_at_Birth
         public void AddParameter(DataQueries.Attendant_at_BirthParams name, object value)
         {
-            if (tempArray.Count == 0)
+            if (parameterList.Count == 0)
             {
 
                 addNull(DataQueries.Attendant_at_BirthParams.Deleted.ToString());
@@ -795,7 +795,7 @@ namespace DataEnumerations
         //Education_Level
         public void AddParameter(DataQueries.Education_LevelParams name, object value)
         {
-            if (tempArray.Count == 0)
+            if (parameterList.Count == 0)
             {
 
                 addNull(DataQueries.Education_LevelParams.Deleted.ToString());
@@ -811,7 +811,7 @@ namespace DataEnumerations
         //Group_UserRights
         public void AddParameter(DataQueries.Group_UserRightsParams name, object value)
         {
-            if (tempArray.Count == 0)
+            if (parameterList.Count == 0)
             {
 
                 addNull(DataQueries.Group_UserRightsParams.Group_ID.ToString());
@@ -827,7 +827,7 @@ namespace DataEnumerations
 
         public void AddParameter(DataQueries.Group_UserRightsDeleteParams name, object value)
         {
-            if (tempArray.Count == 0)
+            if (parameterList.Count == 0)
             {
 
                 addNull(DataQueries.Group_UserRightsDeleteParams.Group_ID.ToString());
@@ -841,7 +841,7 @@ namespace DataEnumerations
         //Marital_Status
         public void AddParameter(DataQueries.Marital_StatusParams name, object value)
         {
-            if (tempArray.Count == 0)
+            if (parameterList.Count == 0)
             {
 
                 addNull(DataQueries.Marital_StatusParams.Deleted.ToString());
@@ -856,7 +856,7 @@ namespace DataEnumerations
         //Nationality
         public void AddParameter(DataQueries.NationalityParams name, object value)
         {
-            if (tempArray.Count == 0)
+            if (parameterList.Count == 0)
             {
 
                 addNull(DataQueries.NationalityParams.Deleted.ToString());
@@ -871,7 +871,7 @@ namespace DataEnumerations
         //Occupation
         public void AddParameter(DataQueries.OccupationParams name, object value)
         {
-            if (tempArray.Count == 0)
+            if (parameterList.Count == 0)
             {
 
                 addNull(DataQueries.OccupationParams.Deleted.ToString());
@@ -886,7 +886,7 @@ namespace DataEnumerations
         //Place_of_Death
         public void AddParameter(DataQueries.Place_of_DeathParams name, object value)
         {
-            if (tempArray.Count == 0)
+            if (parameterList.Count == 0)
             {
 
                 addNull(DataQueries.Place_of_DeathParams.Deleted.ToString());
@@ -901,7 +901,7 @@ namespace DataEnumerations
         //Place_of_Delivery
         public void AddParameter(DataQueries.Place_of_DeliveryParams name, object value)
         {
-            if (tempArray.Count == 0)
+            if (parameterList.Count == 0)
             {
 
                 addNull(DataQueries.Place_of_DeliveryParams.Deleted.ToString());
@@ -916,7 +916,7 @@ namespace DataEnumerations
         //Church
         public void AddParameter(DataQueries.ChurchParams name, object value)
         {
-            if (tempArray.Count == 0)
+            if (parameterList.Count == 0)
             {
 
                 addNull(DataQueries.ChurchParams.ChurchDetails_Id.ToString());
@@ -931,7 +931,7 @@ namespace DataEnumerations
         //Income
         public void AddParameter(DataQueries.IncomeItemParams name, object value)
         {
-            if (tempArray.Count == 0)
+            if (parameterList.Count == 0)
             {
 
                 addNull(DataQueries.IncomeItemParams.Deleted.ToString());
@@ -948,7 +948,7 @@ namespace DataEnumerations
         //Expenditure
         public void AddParameter(DataQueries.ExpenditureItemParams name, object value)
         {
-            if (tempArray.Count == 0)
+            if (parameterList.Count == 0)
             {
 
                 addNull(DataQueries.ExpenditureItemParams.Deleted.ToString());
@@ -964,7 +964,7 @@ namespace DataEnumerations
 
         public void AddParameter(DataQueries.IncomeExpenditureParams name, object value)
         {
-            if (tempArray.Count == 0)
+            if (parameterList.Count == 0)
             {
 
                 addNull(DataQueries.IncomeExpenditureParams.Deleted.ToString());
@@ -996,7 +996,7 @@ namespace DataEnumerations
 
         public void AddParameter(DataQueries.ReligionParams name, object value)
         {
-            if (tempArray.Count == 0)
+            if (parameterList.Count == 0)
             {
 
                 addNull(DataQueries.ReligionParams.Deleted.ToString());
@@ -1010,7 +1010,7 @@ namespace DataEnumerations
         //AvailableFunds
         public void AddParameter(DataQueries.AvailableFundsParams name, object value)
         {
-            if (tempArray.Count == 0)
+            if (parameterList.Count == 0)
             {
 
                 addNull(DataQueries.AvailableFundsParams.Deleted.ToString());
@@ -1027,7 +1027,7 @@ namespace DataEnumerations
         //CompanyAccount
         public void AddParameter(DataQueries.CompanyAccountParams name, object value)
         {
-            if (tempArray.Count == 0)
+            if (parameterList.Count == 0)
             {
 
                 addNull(DataQueries.CompanyAccountParams.Deleted.ToString());
@@ -1045,7 +1045,7 @@ namespace DataEnumerations
 
         public void AddParameter(DataQueries.TownParams name, object value)
         {
-            if (tempArray.Count == 0)
+            if (parameterList.Count == 0)
             {
 
                 addNull(DataQueries.TownParams.Deleted.ToString());
@@ -1062,7 +1062,7 @@ namespace DataEnumerations
 
         public void AddParameter(DataQueries.UserGroupParams name, object value)
         {
-            if (tempArray.Count == 0)
+            if (parameterList.Count == 0)
             {
 
                 addNull(DataQueries.UserGroupParams.Deleted.ToString());
@@ -1078,7 +1078,7 @@ namespace DataEnumerations
         //Town_Status
         public void AddParameter(DataQueries.Town_StatusParams name, object value)
         {
-            if (tempArray.Count == 0)
+            if (parameterList.Count == 0)
             {
 
                 addNull(DataQueries.Town_StatusParams.Deleted.ToString());
@@ -1093,7 +1093,7 @@ namespace DataEnumerations
         //Income_Delete
         public void AddParameter(DataQueries.IncomeDeleteParams name, object value)
         {
-            if (tempArray.Count == 0)
+            if (parameterList.Count == 0)
             {
 
                 addNull(DataQueries.IncomeDeleteParams.Record_ID.ToString());
@@ -1104,7 +1104,7 @@ namespace DataEnumerations
         //IncomeExpenditureItemDeleteParams
         public void AddParameter(DataQueries.IncomeExpenditureItemDeleteParams name, object value)
         {
-            if (tempArray.Count == 0)
+            if (parameterList.Count == 0)
             {
 
                 addNull(DataQueries.IncomeExpenditureItemDeleteParams.ID.ToString());
@@ -1117,7 +1117,7 @@ namespace DataEnumerations
         //Preparing Birth RegistrationParams
         public void AddParameter(DataQueries.BirthBusinessLogicParams name, object value)
         {
-            if (tempArray.Count == 0)
+            if (parameterList.Count == 0)
             {
 
                 addNull(DataQueries.BirthBusinessLogicParams.Attendant_At_Birth.ToString());
@@ -1191,7 +1191,7 @@ namespace DataEnumerations
         //Preparing Birth RegistrationParams
         public void AddParameter(DataQueries.BirthBusinessLogicRetrieveParams name, object value)
         {
-            if (tempArray.Count == 0)
+            if (parameterList.Count == 0)
             {
 
                 addNull(DataQueries.BirthBusinessLogicRetrieveParams.Attendant_At_Birth.ToString());
@@ -1239,7 +1239,7 @@ namespace DataEnumerations
         //Preparing Death RegistrationParams
         public void AddParameter(DataQueries.DeathBusinessLogicParams name, object value)
         {
-            if (tempArray.Count == 0)
+            if (parameterList.Count == 0)
             {
 
                 addNull(DataQueries.DeathBusinessLogicParams.Age.ToString());
@@ -1329,7 +1329,7 @@ namespace DataEnumerations
 
         public void AddParameter(DataQueries.DeathBusinessLogicRetrieveParams name, object value)
         {
-            if (tempArray.Count == 0)
+            if (parameterList.Count == 0)
             {
                 addNull(DataQueries.DeathBusinessLogicRetrieveParams.UseWildcards.ToString());
                 addNull(DataQueries.DeathBusinessLogicRetrieveParams.Identification_Number.ToString());
@@ -1394,16 +1394,16 @@ namespace DataEnumerations
         {
             try
             {
-                for (int i = 0; i < tempArray.Count; i++)
+                for (int i = 0; i < parameterList.Count; i++)
                 {
-                    object[,] tmp = (object[,])tempArray[i];
+                    object[,] tmp = (object[,])parameterList[i];
                     if (tmp[0, 0].ToString().ToLower().Equals(name.ToLower()))
                     {
-                        tempArray.RemoveAt(i);
+                        parameterList.RemoveAt(i);
                         object[,] temp = new object[1, 2];
                         temp[0, 0] = name.ToString();
                         temp[0, 1] = value;
-                        tempArray.Insert(i, temp);
+                        parameterList.Insert(i, temp);
                         break;
                     }
 
@@ -1425,7 +1425,7 @@ namespace DataEnumerations
                 object[,] temp = new object[1, 2];
                 temp[0, 0] = name.ToString();
                 temp[0, 1] = value;
-                tempArray.Add(temp);
+                parameterList.Add(temp);
 
             }
 
@@ -1438,7 +1438,7 @@ namespace DataEnumerations
             object[,] temp = new object[1, 2];
             temp[0, 0] = name.ToString();
             temp[0, 1] = DBNull.Value;
-            tempArray.Add(temp);
+            parameterList.Add(temp);
 
 
         }
@@ -1448,7 +1448,7 @@ namespace DataEnumerations
 
         #region Private Global Variable
 
-        private ArrayList tempArray = new ArrayList();//list containing the addded parameter
+        private ArrayList parameterList = new ArrayList();//list containing the addded parameter
 
 
         #endregion
@@ -1457,13 +1457,13 @@ namespace DataEnumerations
 
         public void cleanParameterList()
         {
-            tempArray.Clear();
+            parameterList.Clear();
         }
         public object getParameterValueString(string ParameterName)
         {
-            for (int i = 0; i < tempArray.Count; i++)
+            for (int i = 0; i < parameterList.Count; i++)
             {
-                object[,] tmp = (object[,])tempArray[i];
+                object[,] tmp = (object[,])parameterList[i];
 
                 if (tmp[0, 0].ToString() == ParameterName.ToString())
                 {
@@ -1489,15 +1489,15 @@ namespace DataEnumerations
 
         public int Count
         {
-            get { return tempArray.Count; }
+            get { return parameterList.Count; }
         }
         public ArrayList ArrayListStore
         {
-            get { return tempArray; }
+            get { return parameterList; }
         }
         public object[,] getArrayItem(int index)
         {
-            return (object[,])tempArray[index];
+            return (object[,])parameterList[index];
         }
 
         public void addSingleParameter(string ParameterName, object Value)
@@ -1509,7 +1509,7 @@ namespace DataEnumerations
         {
             if (ParameterTable.Rows.Count > 0)
             {
-                tempArray.Clear();
+                parameterList.Clear();
                 DataRow dr = ParameterTable.Rows[0];
                 for (int i = 0; i < ParameterTable.Columns.Count; i++)
                 {

@@ -132,12 +132,12 @@ namespace District
         {
             BDParameters thePList = new BDParameters();
             thePList.AddParameter(DistrictParams.District_ID, key);
-            DataTable ThePList = this.retrieve(Queries.SelectDistrict, thePList);
+            DataTable districtTable = this.retrieve(Queries.SelectDistrict, thePList);
             DataRow row;
 
-            if (ThePList.Rows.Count > 0)
+            if (districtTable.Rows.Count > 0)
             {
-                row = ThePList.Rows[0];
+                row = districtTable.Rows[0];
             }
             else
             {
@@ -147,8 +147,8 @@ namespace District
             row[(DistrictParams.Deleted).ToString()] = true;
             row.EndEdit();
 
-            ThePList.AcceptChanges();
-            thePList.addSingleRowTable(ThePList);
+            districtTable.AcceptChanges();
+            thePList.addSingleRowTable(districtTable);
 
             DataConnector theConnector = new DataConnector();
 

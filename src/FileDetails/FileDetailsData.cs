@@ -150,14 +150,14 @@ namespace FileDetails
 
         public DataTable retrieve(DataQueries.Queries theQuery, DataQueries.BirthRegistrationParams theParam, Object theParamValue)
         {
-            DataTable parameterList = new DataTable();
+            DataTable theTable = new DataTable();
             BDParameters theBDParameters = new BDParameters();
             DataConnector theDataConnector = new DataConnector();
 
             theBDParameters.AddParameter(theParam, theParamValue);
 
-            parameterList = theDataConnector.Retrieve(theQuery.ToString(), theBDParameters);
-            return parameterList;
+            theTable = theDataConnector.Retrieve(theQuery.ToString(), theBDParameters);
+            return theTable;
         }
 
         /// <summary>
@@ -168,14 +168,14 @@ namespace FileDetails
         /// <returns></returns>
         public DataTable retrieve(DataQueries.Queries theQuery, Object theParamValue)
         {
-            DataTable parameterList = new DataTable();
+            DataTable theTable = new DataTable();
             DataConnector theDataConnector = new DataConnector();
             BDParameters theBDParameters = new BDParameters();
 
             theBDParameters.addSingleParameter(DataQueries.FileParams.id.ToString(), theParamValue);
-            parameterList = theDataConnector.Retrieve(theQuery.ToString(), theBDParameters);
+            theTable = theDataConnector.Retrieve(theQuery.ToString(), theBDParameters);
 
-            return parameterList;
+            return theTable;
         }
 
         #endregion
@@ -243,13 +243,13 @@ namespace FileDetails
 
             theBDParameters.addSingleParameter(DataQueries.FileParams.id.ToString(), key);
 
-            DataTable birthRecord = this.retrieve(DataQueries.Queries.SelectFile, theBDParameters);
+            DataTable fileRecord = this.retrieve(DataQueries.Queries.SelectFile, theBDParameters);
 
-            DataRow birthRow;
+            DataRow fileRow;
 
-            if (birthRecord.Rows.Count > 0)
+            if (fileRecord.Rows.Count > 0)
             {
-                birthRow = birthRecord.Rows[0];
+                fileRow = fileRecord.Rows[0];
             }
             else
             {
@@ -257,12 +257,12 @@ namespace FileDetails
             }
 
 
-            birthRow.BeginEdit();
-            birthRow[DataQueries.FileParams.Deleted.ToString()] = true;
-            birthRow.EndEdit();
-            birthRecord.AcceptChanges();
+            fileRow.BeginEdit();
+            fileRow[DataQueries.FileParams.Deleted.ToString()] = true;
+            fileRow.EndEdit();
+            fileRecord.AcceptChanges();
 
-            theBDParameters.addSingleRowTable(birthRecord);
+            theBDParameters.addSingleRowTable(fileRecord);
 
             DataConnector theDataConnector = new DataConnector();
             theDataConnector.TaggedDelete(theBDParameters, TableName.FileDetails);

@@ -20,19 +20,19 @@ namespace Registry
 
         public bool create(BDParameters BDParameterList)
         {
-            DataRow nuevaFila = this.localSaveTable.NewRow();
+            DataRow newRow = this.localSaveTable.NewRow();
             localSaveTable.Rows.Clear(); 
 
             for (int i = 0; i < localSaveTable.Columns.Count; i++)
                 try
                 {
-                    nuevaFila[this.localSaveTable.Columns[i].Caption] = BDParameterList.getParameterValueString(this.localSaveTable.Columns[i].Caption);
+                    newRow[this.localSaveTable.Columns[i].Caption] = BDParameterList.getParameterValueString(this.localSaveTable.Columns[i].Caption);
                 }
                 catch { }
-            this.localSaveTable.Rows.Add(nuevaFila);
+            this.localSaveTable.Rows.Add(newRow);
 
-            DataConnector PW = new DataConnector();
-            PW.Save(this.localSaveTable, TableName.Registry);
+            DataConnector connector = new DataConnector();
+            connector.Save(this.localSaveTable, TableName.Registry);
             return true;
         }
 
@@ -87,9 +87,9 @@ namespace Registry
         {
             DataTable localRetrieveTable = new DataTable();
             BDParameters localBDParameterList = new BDParameters();
-            DataConnector PW = new DataConnector();
+            DataConnector connector = new DataConnector();
             localBDParameterList.AddParameter(theParam, theParamValue);
-            localRetrieveTable = PW.Retrieve(theQuery.ToString(), localBDParameterList);
+            localRetrieveTable = connector.Retrieve(theQuery.ToString(), localBDParameterList);
 
             return localRetrieveTable;
         }
@@ -107,41 +107,41 @@ namespace Registry
         public DataTable retrieve(DataQueries.Queries theQuery, BDParameters parameterList)
         {
             DataTable retrieveTable = new DataTable();
-            DataConnector PW = new DataConnector();
-            retrieveTable = PW.Retrieve(theQuery.ToString(), parameterList);
+            DataConnector connector = new DataConnector();
+            retrieveTable = connector.Retrieve(theQuery.ToString(), parameterList);
             return retrieveTable;
         }
 
         public bool PhysicalDelete(object Registry_ID)
         {
-            DataConnector dc = new DataConnector();
+            DataConnector connector = new DataConnector();
             BDParameters localDataParameterList = new BDParameters();
 
             localDataParameterList.addSingleParameter(DataQueries.RegistryParams.Registry_ID.ToString(), Registry_ID);
-            dc.PhysicalDelete(localDataParameterList, TableName.Registry);
+            connector.PhysicalDelete(localDataParameterList, TableName.Registry);
 
             return true;
         }
 
         public bool TaggedDelete(object key)
         {
-            BDParameters localPatientParameterList = new BDParameters();
-            localPatientParameterList.AddParameter(DataQueries.RegistryParams.Registry_ID, key);
-            DataTable localPatientTable = this.retrieve(DataQueries.Queries.SelectRegistry, localPatientParameterList);
+            BDParameters localRegistryParameterList = new BDParameters();
+            localRegistryParameterList.AddParameter(DataQueries.RegistryParams.Registry_ID, key);
+            DataTable localRegistryTable = this.retrieve(DataQueries.Queries.SelectRegistry, localRegistryParameterList);
 
-            DataRow Registry;
-            if (localPatientTable.Rows.Count > 0)
-                Registry = localPatientTable.Rows[0];
+            DataRow registryRow;
+            if (localRegistryTable.Rows.Count > 0)
+                registryRow = localRegistryTable.Rows[0];
             else
                 return false;
-            Registry.BeginEdit();
-            Registry[DataQueries.RegistryParams.Deleted.ToString()] = true;
-            Registry.EndEdit();
+            registryRow.BeginEdit();
+            registryRow[DataQueries.RegistryParams.Deleted.ToString()] = true;
+            registryRow.EndEdit();
 
-            localPatientTable.AcceptChanges();
-            localPatientParameterList.addSingleRowTable(localPatientTable);
-            DataConnector dc = new DataConnector();
-            dc.TaggedDelete(localPatientParameterList, TableName.Registry);
+            localRegistryTable.AcceptChanges();
+            localRegistryParameterList.addSingleRowTable(localRegistryTable);
+            DataConnector connector = new DataConnector();
+            connector.TaggedDelete(localRegistryParameterList, TableName.Registry);
             
             return true;
         }      
@@ -150,18 +150,18 @@ namespace Registry
         {
             this.localUpdateTable.Rows.Clear();
 
-            DataRow nuevaFila = this.localUpdateTable.NewRow();
+            DataRow newRow = this.localUpdateTable.NewRow();
 
             for (int i = 0; i < localUpdateTable.Columns.Count; i++)
                 try
                 {
-                    nuevaFila[this.localUpdateTable.Columns[i].Caption] = BDParameterList.getParameterValueString(this.localUpdateTable.Columns[i].Caption);
+                    newRow[this.localUpdateTable.Columns[i].Caption] = BDParameterList.getParameterValueString(this.localUpdateTable.Columns[i].Caption);
                 }
                 catch { }
-            this.localUpdateTable.Rows.Add(nuevaFila);
+            this.localUpdateTable.Rows.Add(newRow);
 
-            DataConnector PW = new DataConnector();
-            PW.Update(this.localUpdateTable, TableName.Registry);
+            DataConnector connector = new DataConnector();
+            connector.Update(this.localUpdateTable, TableName.Registry);
             return true;
         }
     }

@@ -23,7 +23,7 @@ namespace UserGroup
 
         public int create(BDParameters BDParameterList)
         {
-            int Retorno = -1;
+            int groupId = -1;
             DataRow theParameterRow = localSaveTable.NewRow();
             localSaveTable.Rows.Clear();
             for (int columnIndex = 0; columnIndex < localSaveTable.Columns.Count; columnIndex++)
@@ -37,18 +37,18 @@ namespace UserGroup
 
             localSaveTable.Rows.Add(theParameterRow);
             DataConnector theSaver = new DataConnector();
-            theSaver.Save(localSaveTable, TableName.UserGroup, ref Retorno);
-            return Retorno;
+            theSaver.Save(localSaveTable, TableName.UserGroup, ref groupId);
+            return groupId;
         }
         #endregion
         #region IE Retrieve
         public DataTable generateTable(){
-            DataTable resultado = new DataTable();
-            resultado.Columns.Add(UserGroupParams.Deleted.ToString(), typeof(System.Object));
-            resultado.Columns.Add(UserGroupParams.NameOfGroup.ToString(), typeof(System.Object));
-            resultado.Columns.Add(UserGroupParams.O_UserGroup_ID.ToString(), typeof(System.Object));
-            resultado.Columns.Add(UserGroupParams.UserGroup_ID.ToString(), typeof(System.Object));
-            return resultado;
+            DataTable resultTable = new DataTable();
+            resultTable.Columns.Add(UserGroupParams.Deleted.ToString(), typeof(System.Object));
+            resultTable.Columns.Add(UserGroupParams.NameOfGroup.ToString(), typeof(System.Object));
+            resultTable.Columns.Add(UserGroupParams.O_UserGroup_ID.ToString(), typeof(System.Object));
+            resultTable.Columns.Add(UserGroupParams.UserGroup_ID.ToString(), typeof(System.Object));
+            return resultTable;
         }
         public bool makeMySaveTable()
         {
@@ -127,21 +127,21 @@ namespace UserGroup
         {
             BDParameters parameterList = new BDParameters();
             parameterList.AddParameter(UserGroupParams.UserGroup_ID, key);
-            DataTable tablaid = retrieve(Queries.SelectUserGroup, parameterList);
-            tablaid.Columns.Add("O_UserGroup_ID");
-            DataRow lafila;
-            if (tablaid.Rows.Count > 0)
+            DataTable groupTable = retrieve(Queries.SelectUserGroup, parameterList);
+            groupTable.Columns.Add("O_UserGroup_ID");
+            DataRow groupRow;
+            if (groupTable.Rows.Count > 0)
             {
-                lafila = tablaid.Rows[0];
+                groupRow = groupTable.Rows[0];
             }
             else { return false; }
-            lafila.BeginEdit();
+            groupRow.BeginEdit();
 
-            lafila[UserGroupParams.Deleted.ToString()] = true;
-            lafila["O_UserGroup_ID"] = System.DBNull.Value;
-            lafila.EndEdit();
-            tablaid.AcceptChanges();
-            parameterList.addSingleRowTable(tablaid);
+            groupRow[UserGroupParams.Deleted.ToString()] = true;
+            groupRow["O_UserGroup_ID"] = System.DBNull.Value;
+            groupRow.EndEdit();
+            groupTable.AcceptChanges();
+            parameterList.addSingleRowTable(groupTable);
             DataConnector theDeleter = new DataConnector();
             theDeleter.TaggedDelete(parameterList, TableName.UserGroup);
 

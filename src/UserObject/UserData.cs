@@ -27,7 +27,7 @@ namespace UserObject
         /// <returns>verdadero si tuvo exito, falso si ocurrio algun error</returns>
         public bool create(BDParameters BDParameterList)
         {
-            DataRow one = localSaveTable.NewRow();
+            DataRow newRow = localSaveTable.NewRow();
             localSaveTable.Rows.Clear(); //se limpia
             int i;
             i = 0;
@@ -35,14 +35,14 @@ namespace UserObject
             {
                 try
                 {
-                    one[localSaveTable.Columns[i].Caption] = BDParameterList.getParameterValueString(localSaveTable.Columns[i].Caption);
+                    newRow[localSaveTable.Columns[i].Caption] = BDParameterList.getParameterValueString(localSaveTable.Columns[i].Caption);
                 }
                 catch
                 {
                 }
                 ++i;
             } // end while
-            localSaveTable.Rows.Add(one);
+            localSaveTable.Rows.Add(newRow);
             Connector.DataConnector con = new Connector.DataConnector();
             con.Save(localSaveTable, Connector.TableName.User);
             return true;
@@ -207,21 +207,21 @@ namespace UserObject
         public bool update(BDParameters BDParameterList)
         {
             localUpdateTable.Rows.Clear();
-            DataRow one=localUpdateTable.NewRow();
+            DataRow newRow=localUpdateTable.NewRow();
             int i;
             i = 0;
             while (i < localUpdateTable.Columns.Count)
             {
                 try
                 {
-                    one[localUpdateTable.Columns[i].Caption] = BDParameterList.getParameterValueString(localUpdateTable.Columns[i].Caption);
+                    newRow[localUpdateTable.Columns[i].Caption] = BDParameterList.getParameterValueString(localUpdateTable.Columns[i].Caption);
                 }
                 catch
                 {
                 }
                 ++i;
             } // end while
-            localUpdateTable.Rows.Add(one);
+            localUpdateTable.Rows.Add(newRow);
 
             Connector.DataConnector con = new Connector.DataConnector();
             con.Update(localUpdateTable, Connector.TableName.User);
