@@ -16,7 +16,7 @@ namespace BusinessLogic
         {
             
             DataRow Row = localBirthSaveTable.NewRow();
-            localBirthSaveTable.Rows.Clear(); ;
+            localBirthSaveTable.Rows.Clear();
             for (int i = 0; i < localBirthSaveTable.Columns.Count; i++)
             {
                 try
@@ -106,7 +106,8 @@ namespace BusinessLogic
             localBirthSaveTable.Columns.Add(DataEnumerations.DataQueries.BirthBusinessLogicParams.Residential_Region_Mother.ToString(), typeof(System.Object));
             localBirthSaveTable.Columns.Add(DataEnumerations.DataQueries.BirthBusinessLogicParams.Normal_Town_Code.ToString(), typeof(System.Object));
             localBirthSaveTable.Columns.Add(DataEnumerations.DataQueries.BirthBusinessLogicParams.Token_of_District_of_Delivery.ToString(), typeof(System.Object));
-            localBirthSaveTable.Columns.Add(DataEnumerations.DataQueries.BirthBusinessLogicParams.Normal_Normal_District_Code.ToString(), typeof(System.Object));                                    localBirthSaveTable.Columns.Add(DataEnumerations.DataQueries.BirthBusinessLogicParams.District_Of_Residence_Father.ToString(), typeof(System.Object));
+            localBirthSaveTable.Columns.Add(DataEnumerations.DataQueries.BirthBusinessLogicParams.Normal_Normal_District_Code.ToString(), typeof(System.Object));
+            localBirthSaveTable.Columns.Add(DataEnumerations.DataQueries.BirthBusinessLogicParams.District_Of_Residence_Father.ToString(), typeof(System.Object));
             localBirthSaveTable.Columns.Add(DataEnumerations.DataQueries.BirthBusinessLogicParams.District_Of_Residence_Mother.ToString(), typeof(System.Object));
             localBirthSaveTable.Columns.Add(DataEnumerations.DataQueries.BirthBusinessLogicParams.Town_Of_Registration.ToString(), typeof(System.Object));
             localBirthSaveTable.Columns.Add(DataEnumerations.DataQueries.BirthBusinessLogicParams.O_BirthRegistration_ID.ToString(), typeof(System.Object));
@@ -170,7 +171,8 @@ namespace BusinessLogic
             localBirthUpdateTable.Columns.Add(DataEnumerations.DataQueries.BirthBusinessLogicParams.Residential_Region_Mother.ToString(), typeof(System.Object));
             localBirthUpdateTable.Columns.Add(DataEnumerations.DataQueries.BirthBusinessLogicParams.Normal_Town_Code.ToString(), typeof(System.Object));
             localBirthUpdateTable.Columns.Add(DataEnumerations.DataQueries.BirthBusinessLogicParams.Token_of_District_of_Delivery.ToString(), typeof(System.Object));
-            localBirthUpdateTable.Columns.Add(DataEnumerations.DataQueries.BirthBusinessLogicParams.Normal_Normal_District_Code.ToString(), typeof(System.Object));                                    localBirthUpdateTable.Columns.Add(DataEnumerations.DataQueries.BirthBusinessLogicParams.District_Of_Residence_Father.ToString(), typeof(System.Object));
+            localBirthUpdateTable.Columns.Add(DataEnumerations.DataQueries.BirthBusinessLogicParams.Normal_Normal_District_Code.ToString(), typeof(System.Object));
+            localBirthUpdateTable.Columns.Add(DataEnumerations.DataQueries.BirthBusinessLogicParams.District_Of_Residence_Father.ToString(), typeof(System.Object));
             localBirthUpdateTable.Columns.Add(DataEnumerations.DataQueries.BirthBusinessLogicParams.District_Of_Residence_Mother.ToString(), typeof(System.Object));
             localBirthUpdateTable.Columns.Add(DataEnumerations.DataQueries.BirthBusinessLogicParams.Town_Of_Registration.ToString(), typeof(System.Object));
 
@@ -256,8 +258,7 @@ namespace BusinessLogic
             DataEnumerations.BDParameters SelectionParameters = new DataEnumerations.BDParameters();
             SelectionParameters.addSingleParameter(DataEnumerations.DataQueries.BirthBusinessLogicParams.ID.ToString(), key);
 
-            bool success = connector.Control(SelectionParameters, Connector.ControlQueries.Copy_BirthRegistration_To_Permanent
-);
+            bool success = connector.Control(SelectionParameters, Connector.ControlQueries.Copy_BirthRegistration_To_Permanent);
 
             return success;
         }

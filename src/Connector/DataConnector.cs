@@ -177,29 +177,28 @@ namespace Connector
 
                 foreach(string sVal in theValues)
                 {
-                    string sParams = sVal;
                     SqlParameter param = new SqlParameter();
-                    if (sParams == null)
+                    if (sVal == null)
                     {
-                        param.ParameterName = sVal.ToString();
-                        param.Value = dr[sVal.ToString()];
+                        param.ParameterName = sVal;
+                        param.Value = dr[sVal];
                     }
                     else
                     {
                         if (sVal.ToLower() == "true")
                         { 
-                            param.ParameterName = sVal.ToString();
+                            param.ParameterName = sVal;
                             param.Value = 1;
                         }
                         else if ( sVal.ToLower() == "false")
                         {
-                            param.ParameterName = sVal.ToString();
+                            param.ParameterName = sVal;
                             param.Value = 0;
                         }
                         else
                         {
-                            param.ParameterName = sVal.ToString();
-                            param.Value = dr[sVal.ToString()];
+                            param.ParameterName = sVal;
+                            param.Value = dr[sVal];
                         }
                         
                     }
@@ -387,29 +386,28 @@ namespace Connector
 
                 foreach (string sVal in theValues)
                 {
-                    string sParams = sVal;
                     SqlParameter param = new SqlParameter();
-                    if (sParams == null)
+                    if (sVal == null)
                     {
-                        param.ParameterName = sVal.ToString();
-                        param.Value = dr[sVal.ToString()];
+                        param.ParameterName = sVal;
+                        param.Value = dr[sVal];
                     }
                     else
                     {
                         if (sVal.ToLower() == "true")
                         {
-                            param.ParameterName = sVal.ToString();
+                            param.ParameterName = sVal;
                             param.Value = 1;
                         }
                         else if (sVal.ToLower() == "false")
                         {
-                            param.ParameterName = sVal.ToString();
+                            param.ParameterName = sVal;
                             param.Value = 0;
                         }
                         else
                         {
-                            param.ParameterName = sVal.ToString();
-                            param.Value = dr[sVal.ToString()];
+                            param.ParameterName = sVal;
+                            param.Value = dr[sVal];
                         }
 
                     }
@@ -596,29 +594,28 @@ namespace Connector
 
                 foreach (string sVal in theValues)
                 {
-                    string sParams = sVal;
                     SqlParameter param = new SqlParameter();
-                    if (sParams == null)
+                    if (sVal == null)
                     {
-                        param.ParameterName = sVal.ToString();
-                        param.Value = dr[sVal.ToString()];
+                        param.ParameterName = sVal;
+                        param.Value = dr[sVal];
                     }
                     else
                     {
                         if (sVal.ToLower() == "true")
                         {
-                            param.ParameterName = sVal.ToString();
+                            param.ParameterName = sVal;
                             param.Value = 1;
                         }
                         else if (sVal.ToLower() == "false")
                         {
-                            param.ParameterName = sVal.ToString();
+                            param.ParameterName = sVal;
                             param.Value = 0;
                         }
                         else
                         {
-                            param.ParameterName = sVal.ToString();
-                            param.Value = dr[sVal.ToString()];
+                            param.ParameterName = sVal;
+                            param.Value = dr[sVal];
                         }
 
                     }
@@ -804,29 +801,28 @@ namespace Connector
 
                 foreach (string sVal in theValues)
                 {
-                    string sParams = sVal;
                     SqlParameter param = new SqlParameter();
-                    if (sParams == null)
+                    if (sVal == null)
                     {
-                        param.ParameterName = sVal.ToString();
-                        param.Value = dr[sVal.ToString()];
+                        param.ParameterName = sVal;
+                        param.Value = dr[sVal];
                     }
                     else
                     {
                         if (sVal.ToLower() == "true")
                         {
-                            param.ParameterName = sVal.ToString();
+                            param.ParameterName = sVal;
                             param.Value = 1;
                         }
                         else if (sVal.ToLower() == "false")
                         {
-                            param.ParameterName = sVal.ToString();
+                            param.ParameterName = sVal;
                             param.Value = 0;
                         }
                         else
                         {
-                            param.ParameterName = sVal.ToString();
-                            param.Value = dr[sVal.ToString()];
+                            param.ParameterName = sVal;
+                            param.Value = dr[sVal];
                         }
 
                     }
@@ -1012,29 +1008,28 @@ namespace Connector
 
                 foreach (string sVal in theValues)
                 {
-                    string sParams = sVal;
                     SqlParameter param = new SqlParameter();
-                    if (sParams == null)
+                    if (sVal == null)
                     {
-                        param.ParameterName = sVal.ToString();
-                        param.Value = dr[sVal.ToString()];
+                        param.ParameterName = sVal;
+                        param.Value = dr[sVal];
                     }
                     else
                     {
                         if (sVal.ToLower() == "true")
                         {
-                            param.ParameterName = sVal.ToString();
+                            param.ParameterName = sVal;
                             param.Value = 1;
                         }
                         else if (sVal.ToLower() == "false")
                         {
-                            param.ParameterName = sVal.ToString();
+                            param.ParameterName = sVal;
                             param.Value = 0;
                         }
                         else
                         {
-                            param.ParameterName = sVal.ToString();
-                            param.Value = dr[sVal.ToString()];
+                            param.ParameterName = sVal;
+                            param.Value = dr[sVal];
                         }
 
                     }
@@ -1219,29 +1214,28 @@ namespace Connector
 
                 foreach (string sVal in theValues)
                 {
-                    string sParams = sVal;
                     SqlParameter param = new SqlParameter();
-                    if (sParams == null)
+                    if (sVal == null)
                     {
-                        param.ParameterName = sVal.ToString();
-                        param.Value = dr[sVal.ToString()];
+                        param.ParameterName = sVal;
+                        param.Value = dr[sVal];
                     }
                     else
                     {
                         if (sVal.ToLower() == "true")
                         {
-                            param.ParameterName = sVal.ToString();
+                            param.ParameterName = sVal;
                             param.Value = 1;
                         }
                         else if (sVal.ToLower() == "false")
                         {
-                            param.ParameterName = sVal.ToString();
+                            param.ParameterName = sVal;
                             param.Value = 0;
                         }
                         else
                         {
-                            param.ParameterName = sVal.ToString();
-                            param.Value = dr[sVal.ToString()];
+                            param.ParameterName = sVal;
+                            param.Value = dr[sVal];
                         }
 
                     }
@@ -1427,29 +1421,28 @@ namespace Connector
 
                 foreach (string sVal in theValues)
                 {
-                    string sParams = sVal;
                     SqlParameter param = new SqlParameter();
-                    if (sParams == null)
+                    if (sVal == null)
                     {
-                        param.ParameterName = sVal.ToString();
-                        param.Value = dr[sVal.ToString()];
+                        param.ParameterName = sVal;
+                        param.Value = dr[sVal];
                     }
                     else
                     {
                         if (sVal.ToLower() == "true")
                         {
-                            param.ParameterName = sVal.ToString();
+                            param.ParameterName = sVal;
                             param.Value = 1;
                         }
                         else if (sVal.ToLower() == "false")
                         {
-                            param.ParameterName = sVal.ToString();
+                            param.ParameterName = sVal;
                             param.Value = 0;
                         }
                         else
                         {
-                            param.ParameterName = sVal.ToString();
-                            param.Value = dr[sVal.ToString()];
+                            param.ParameterName = sVal;
+                            param.Value = dr[sVal];
                         }
 
                     }
@@ -2082,39 +2075,38 @@ namespace Connector
 
                     foreach (string sVal in theValues)
                     {
-                        string sParams = sVal;
-                        if (sVal.ToString() == nonAllowed)
+                        if (sVal == nonAllowed)
                         {
-                            thePrimaryKey = new SqlParameter(sVal.ToString(), SqlDbType.BigInt, 4);
+                            thePrimaryKey = new SqlParameter(sVal, SqlDbType.BigInt, 4);
                             thePrimaryKey.Direction = ParameterDirection.InputOutput;
-                            thePrimaryKey.Value = dr[sVal.ToString()];
+                            thePrimaryKey.Value = dr[sVal];
                             thePrimaryKey = command.Parameters.Add(thePrimaryKey);
                         }
                         else
                         {
                             SqlParameter param = new SqlParameter();
-                            if (sParams == null)
+                            if (sVal == null)
                             {
-                                param.ParameterName = sVal.ToString();
-                                param.Value = dr[sVal.ToString()];
+                                param.ParameterName = sVal;
+                                param.Value = dr[sVal];
                             }
                             else
                             {
                                 if (sVal.ToLower() == "true")
                                 {
-                                    param.ParameterName = sVal.ToString();
+                                    param.ParameterName = sVal;
                                     param.Value = 1;
                                 }
                             }
                             if (sVal.ToLower() == "false")
                             {
-                                param.ParameterName = sVal.ToString();
+                                param.ParameterName = sVal;
                                 param.Value = 0;
                             }
                             else
                             {
-                                param.ParameterName = sVal.ToString();
-                                param.Value = dr[sVal.ToString()];
+                                param.ParameterName = sVal;
+                                param.Value = dr[sVal];
                             }
                             command.Parameters.Add(param);
                         }
@@ -2302,30 +2294,29 @@ namespace Connector
 
                     foreach (string sVal in theValues)
                     {
-                        string sParams = sVal;
                         SqlParameter param = new SqlParameter();
-                        if (sParams == null)
+                        if (sVal == null)
                         {
-                            param.ParameterName = sVal.ToString();
-                            param.Value = dr[sVal.ToString()];
+                            param.ParameterName = sVal;
+                            param.Value = dr[sVal];
                         }
                         else
                         {
                             if (sVal.ToLower() == "true")
                             {
-                                param.ParameterName = sVal.ToString();
+                                param.ParameterName = sVal;
                                 param.Value = 1;
                             }
                         }
                         if (sVal.ToLower() == "false")
                         {
-                            param.ParameterName = sVal.ToString();
+                            param.ParameterName = sVal;
                             param.Value = 0;
                         }
                         else
                         {
-                            param.ParameterName = sVal.ToString();
-                            param.Value = dr[sVal.ToString()];
+                            param.ParameterName = sVal;
+                            param.Value = dr[sVal];
                         }
                         command.Parameters.Add(param);
 

@@ -39,7 +39,7 @@ namespace DataEnumerations
             addParam(name.ToString(), value);
         }
 
-        ////Profinal
+        //Professional
 
         public void AddParameter(DataQueries.Professional name, object value)
         {
@@ -58,7 +58,7 @@ namespace DataEnumerations
             addParam(name.ToString(), value);
         }
 
-        //FFile
+        //File
         public void AddParameter(DataQueries.FileParams name, object value)
         {
             if (parameterList.Count == 0)
@@ -1401,7 +1401,7 @@ namespace DataEnumerations
                     {
                         parameterList.RemoveAt(i);
                         object[,] temp = new object[1, 2];
-                        temp[0, 0] = name.ToString();
+                        temp[0, 0] = name;
                         temp[0, 1] = value;
                         parameterList.Insert(i, temp);
                         break;
@@ -1436,7 +1436,7 @@ namespace DataEnumerations
         {
 
             object[,] temp = new object[1, 2];
-            temp[0, 0] = name.ToString();
+            temp[0, 0] = name;
             temp[0, 1] = DBNull.Value;
             parameterList.Add(temp);
 

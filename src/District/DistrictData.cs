@@ -32,7 +32,7 @@ namespace District
 
             localSaveTable.Rows.Add(newRow);
             DataConnector connector = new DataConnector();
-            connector.Save(this.localSaveTable, (TableName)TableName.District);
+            connector.Save(this.localSaveTable, TableName.District);
 
             return true;
         }
@@ -124,7 +124,7 @@ namespace District
             DataConnector theConnector = new DataConnector();
             BDParameters thePList = new BDParameters();
             thePList.addSingleParameter((DistrictParams.District_ID).ToString(), ID);
-            theConnector.PhysicalDelete(thePList, (TableName)TableName.District);
+            theConnector.PhysicalDelete(thePList, TableName.District);
             return true;
         }
 
@@ -152,7 +152,7 @@ namespace District
 
             DataConnector theConnector = new DataConnector();
 
-            theConnector.TaggedDelete(thePList, (TableName)TableName.District);
+            theConnector.TaggedDelete(thePList, TableName.District);
 
             return true;
         }
@@ -171,7 +171,7 @@ namespace District
 
             localUpdateTable.Rows.Add(newRow);
             DataConnector connector = new DataConnector();
-            connector.Update(this.localUpdateTable, (TableName)TableName.District);
+            connector.Update(this.localUpdateTable, TableName.District);
 
             return true;
         }
