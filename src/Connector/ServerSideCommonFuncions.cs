@@ -18,46 +18,46 @@ namespace Connector
         /// <returns>String value of date no</returns>
         public string extractDateNo(DateTime tempDate)
         {
-            string dateOfTranx = "";
-            int tempDateOfTranx = 0;
+            string suffix = "";
+            int dayOfMonth = 0;
             try {
-                tempDateOfTranx = tempDate.Day;
-                if (tempDateOfTranx < 32)
+                dayOfMonth = tempDate.Day;
+                if (dayOfMonth < 32)
                 {
-                    if (tempDateOfTranx == 2)
+                    if (dayOfMonth == 2)
                     {
-                        dateOfTranx = "ND";
+                        suffix = "ND";
                     }
-                    else if (tempDateOfTranx == 1)
+                    else if (dayOfMonth == 1)
                     {
-                        dateOfTranx = "ST";
+                        suffix = "ST";
                     }
-                    else if (tempDateOfTranx == 3)
+                    else if (dayOfMonth == 3)
                     {
-                        dateOfTranx = "RD";
+                        suffix = "RD";
                     }
-                    else if (tempDateOfTranx == 22)
+                    else if (dayOfMonth == 22)
                     {
-                        dateOfTranx = "ND";
+                        suffix = "ND";
                     }
-                    else if (tempDateOfTranx == 21)
+                    else if (dayOfMonth == 21)
                     {
-                        dateOfTranx = "ST";
+                        suffix = "ST";
                     }
-                    else if (tempDateOfTranx == 23)
+                    else if (dayOfMonth == 23)
                     {
-                        dateOfTranx = "RD";
+                        suffix = "RD";
                     }
-                    else if (tempDateOfTranx == 31)
+                    else if (dayOfMonth == 31)
                     {
-                        dateOfTranx = "ST";
+                        suffix = "ST";
                     }
                     else
                     {
-                        dateOfTranx = "TH";
+                        suffix = "TH";
                     }
                 }
-                return tempDateOfTranx.ToString() + dateOfTranx;
+                return dayOfMonth.ToString() + suffix;
             } catch {
                 return "";
             }
