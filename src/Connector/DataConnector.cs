@@ -1911,7 +1911,7 @@ namespace Connector
         /// This method is used to save data into the Database and the data of
         /// information should be the following
         /// TABLE
-        /// FILED 1
+        /// FIELD 1
         /// FIELD 2
         /// FIELD 3
         /// </summary>
@@ -2137,7 +2137,7 @@ namespace Connector
         /// This method is used to save data into the Database and the data of
         /// information should be the following
         /// TABLE
-        /// FILED 1
+        /// FIELD 1
         /// FIELD 2
         /// FIELD 3
         /// </summary>

@@ -5,7 +5,7 @@ using System.Data;
 //interface declarations
 namespace DataEnumerations
 {
-	//This interface must be implemented by all classes who perform crude database functions
+	//This interface must be implemented by all classes who perform CRUD database functions
 	public interface CommonFunctionsInterface
 	{
 		DataTable generateTable();
