@@ -46,6 +46,16 @@ public class CommonFunctionTests
     }
 
     [Fact]
+    public void BooleanValuesAreReadAsOneOrZero()
+    {
+        BDParameters list = new BDParameters();
+        list.AddParameter(DataQueries.RegistryParams.Deleted, true);
+        Assert.Equal(1, list.getParameterValueString("Deleted"));
+        list.AddParameter(DataQueries.RegistryParams.Deleted, false);
+        Assert.Equal(0, list.getParameterValueString("Deleted"));
+    }
+
+    [Fact]
     public void SingleRowTableReplacesTheList()
     {
         BDParameters list = new BDParameters();

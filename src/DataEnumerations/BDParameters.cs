@@ -1467,12 +1467,12 @@ namespace DataEnumerations
 
                 if (tmp[0, 0].ToString() == ParameterName.ToString())
                 {
-                    if (tmp[0, 0].ToString().ToLower() == "false")
+                    if (Convert.ToString(tmp[0, 1]).ToLower() == "false")
                     {
                         tmp[0, 1] = 0;
                         return tmp[0, 1];
                     }
-                    else if (tmp[0, 0].ToString().ToLower() == "true")
+                    else if (Convert.ToString(tmp[0, 1]).ToLower() == "true")
                     {
                         tmp[0, 1] = 1;
                         return tmp[0, 1];
