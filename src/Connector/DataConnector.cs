@@ -1542,6 +1542,7 @@ namespace Connector
                     break;
 
                 case TableName.Marital_Status:
+                    sql_command = PhysicalDeleteQueries.DeleteMarital_Status.ToString();
                     break;
 
                 case TableName.Mother:

@@ -35,7 +35,7 @@ namespace Connector
 	{
 		DeleteAttendant_at_Birth,DeleteBirthRegistration,DeleteCauseOfDeath,DeleteCemetery,DeleteCoroner,
 		DeleteDeathRegistration,DeleteDeathRegistration_CauseOfDeath,DeleteDistrict,DeleteDoctorDetails,DeleteEducation_Level,
-		DeleteFather,DeleteGroup_UserRights,DeleteMother,DeleteMotherDetails,DeleteNationality,
+		DeleteFather,DeleteGroup_UserRights,DeleteMarital_Status,DeleteMother,DeleteMotherDetails,DeleteNationality,
 		DeleteOccupation,DeletePlace_of_Death,DeletePlace_of_Delivery,
 		DeleteRegion, DeleteRegistrar,DeleteRegistry,DeleteReligion,DeleteTown,DeleteUser,DeleteUserGroup,DeleteUserRights,
 		DeleteRelationship,DeleteType_Of_Birth, DeleteBirthRegistration_Temp, DeleteDeathRegistration_Temp, DeleteTown_Status, DeleteFileDetails
